@@ -1,5 +1,4 @@
 using Newtonsoft.Json.Linq;
-using Rug.Osc;
 using System.Collections.Generic;
 using static Pixera.Projectors;
 using static Pixera.Resources;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
-using Rug.Osc;
 using DalraNia;
 
 namespace Pixera_JSON_
