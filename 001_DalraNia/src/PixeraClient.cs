@@ -39,12 +39,9 @@ namespace DalraNia
             return new Pixera.Utility(client).getApiRevision();
         }
 
-        /// <summary>
-        /// Only forwards functionName to outputDebug; it does not register anything.
-        /// </summary>
         public void requestCallback(string functionName)
         {
-            new Pixera.Utility(client).outputDebug(functionName);
+            new Pixera.Utility(client).requestCallback(functionName);
         }
 
         public double getConveyor(string conveyorName)
@@ -1183,13 +1180,13 @@ namespace DalraNia
         }
 
         /// <summary>
-        /// LayerIndex is passed to getCueAtIndex, so the handle it leaves is a cue handle, which
-        /// the Layer call that follows reads.
+        /// The layer at LayerIndex is looked up first, so its handle is the one the Layer call that
+        /// follows reads.
         /// </summary>
         public void SetResourceAtIndexAtTimelineByName(string TimelineName, int LayerIndex, double frame)
         {
             Pixera.Timelines.handle = new Pixera.Timelines(client).getTimelineFromName(TimelineName);
-            Pixera.Timelines.handle = new Pixera.Timelines.Timeline(client).getCueAtIndex(LayerIndex);
+            Pixera.Timelines.handle = new Pixera.Timelines.Timeline(client).getLayerAtIndex(LayerIndex);
             Pixera.Timelines.handle = new Pixera.Timelines.Layer(client).createClipAtTime(frame);
         }
 

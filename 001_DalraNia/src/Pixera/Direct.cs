@@ -17,8 +17,8 @@ namespace DalraNia.Pixera
             this.c = client;
         }
         /// <summary>
-        /// Static, so it is shared by every Direct, Param and Screen instance. No shown method
-        /// assigns it.
+        /// Static, so it is shared by every Direct, Param and Screen instance. registerParam and
+        /// registerScreen keep the handle they return in it.
         /// </summary>
         public static long handle;
 
@@ -33,9 +33,10 @@ namespace DalraNia.Pixera
             data.endparams();
 
             data = c.Send(data);
-            // Returns whatever long the reply carries. On a failed Send, data is null and this
-            // line throws.
-            return data.readLong();
+            // Keeps and returns whatever long the reply carries. On a failed Send, data is null
+            // and this line throws.
+            handle = data.readLong();
+            return handle;
         }
 
         public long registerScreen(string name, int expectedFrequency, int dampingMs)
@@ -49,7 +50,8 @@ namespace DalraNia.Pixera
             data.endparams();
 
             data = c.Send(data);
-            return data.readLong();
+            handle = data.readLong();
+            return handle;
         }
 
         /// <summary>
@@ -66,11 +68,11 @@ namespace DalraNia.Pixera
             {
                 ByteUtil data = new ByteUtil();
                 data.writeID(182);
-                // The prefix is "Pixera.Direct.", so this sends "Pixera.Direct.setValue" with no
-                // handle. The two-argument overload below sends "Pixera.Direct.Param.setValue"
-                // instead.
-                data.writeMethode("Pixera.Direct." + MethodBase.GetCurrentMethod().Name);
+                // Sends the handle that registerParam kept, as the two-argument overload below
+                // sends its own.
+                data.writeMethode("Pixera.Direct.Param." + MethodBase.GetCurrentMethod().Name);
                 data.writeParamsDouble("value", value);
+                data.writeParamsLong("handle", Direct.handle);
                 data.endparams();
 
                 data = c.Send(data);
@@ -83,14 +85,14 @@ namespace DalraNia.Pixera
             }
 
             /// <summary>
-            /// The request carries only the coordinates, with no handle to say which screen is
-            /// meant.
+            /// The request carries the coordinates and the handle that registerScreen kept.
             /// </summary>
             public void setPosition(double xPos, double yPos, double zPos)
             {
                 ByteUtil data = new ByteUtil();
                 data.writeID(182);
-                data.writeMethode("Pixera.Direct." + MethodBase.GetCurrentMethod().Name);
+                data.writeMethode("Pixera.Direct.Screen." + MethodBase.GetCurrentMethod().Name);
+                data.writeParamsLong("handle", Direct.handle);
                 data.writeParamsDouble("xPos", xPos);
                 data.writeParamsDouble("yPos", yPos);
                 data.writeParamsDouble("zPos", zPos);

@@ -9,7 +9,7 @@ namespace DalraNia.Pixera
 {
     /// <summary>
     /// Calls under "Pixera.Resources". The handle-less overloads here and in the nested classes
-    /// send one of the static fields handle, folder_handle or file_handle. Those fields are shared
+    /// send one of the static fields handle or folder_handle. Those fields are shared
     /// across all instances and must be set before the call.
     /// </summary>
     public class Resources
@@ -21,8 +21,8 @@ namespace DalraNia.Pixera
             this.c = client;
         }
         /// <summary>
-        /// Read by the handle-less getDmxId, setDmxId, getName, getId and getText calls. It is not
-        /// assigned by any shown method.
+        /// Read by the handle-less getDmxId, setDmxId, getName, getId, getText and
+        /// getThumbnailAsBase64 calls. It is not assigned by any shown method.
         /// </summary>
         public static long handle;
         public static List<long> handle_list;
@@ -143,8 +143,8 @@ namespace DalraNia.Pixera
         }
 
         /// <summary>
-        /// Read only by the handle-less getThumbnailAsBase64. ResourceFolder.getResources
-        /// overwrites file_handle_list but not this field.
+        /// No shown method reads it. ResourceFolder.getResources overwrites file_handle_list but
+        /// not this field.
         /// </summary>
         public static long file_handle;
         public static List<long> file_handle_list;
@@ -376,15 +376,12 @@ namespace DalraNia.Pixera
 
                 data = c.Send(data);
             }
-            /// <summary>
-            /// Uses file_handle, not handle, unlike the other handle-less Resource methods.
-            /// </summary>
             public string getThumbnailAsBase64()
             {
                 ByteUtil data = new ByteUtil();
                 data.writeID(16);
                 data.writeMethode("Pixera.Resources.Resource." + MethodBase.GetCurrentMethod().Name);
-                data.writeParamsLong("handle", file_handle);
+                data.writeParamsLong("handle", handle);
                 data.endparams();
 
                 data = c.Send(data);

@@ -683,15 +683,14 @@ namespace DalraNia.Pixera
                 msg.writeID((int)cmd.Timelines.Layer.Remove);
                 msg.writeMethode("Pixera.Timelines.Layer." + System.Reflection.MethodBase.GetCurrentMethod().Name);
                 msg.writeParamsLong("handle", Timelines.handle);
-                msg.writeParamsInt("int", mode);
+                msg.writeParamsInt("mode", mode);
                 msg.writeParamsBoolean("loop", loop);
                 msg.endparams();
                 msg = c.Send(msg);
             }
 
             /// <summary>
-            /// Here the mode is sent under the key "mode". The parameterless overload sends the
-            /// same value under a different key.
+            /// Here the mode is sent under the key "mode", as in the overload without a handle.
             /// </summary>
             public void setTransport(long handle, int mode, bool loop)
             {
@@ -985,8 +984,7 @@ namespace DalraNia.Pixera
             }
 
             /// <summary>
-            /// Writes only the handle parameter. namePath, time and value are taken as arguments
-            /// but are not written into the message.
+            /// Writes the handle, then namePath, time and value under their own names.
             /// </summary>
             public void createEvent(string namePath, double time, double value)
             {
@@ -994,6 +992,9 @@ namespace DalraNia.Pixera
                 msg.writeID((int)cmd.Timelines.GetTimeline.CreateEvent);
                 msg.writeMethode("Pixera.Timelines.Clip." + System.Reflection.MethodBase.GetCurrentMethod().Name);
                 msg.writeParamsLong("handle", Timelines.handle);
+                msg.writeParamsString("namePath", namePath);
+                msg.writeParamsDouble("time", time);
+                msg.writeParamsDouble("value", value);
                 msg.endparams();
                 msg = c.Send(msg);
             }
@@ -1623,15 +1624,14 @@ namespace DalraNia.Pixera
         }
 
         /// <summary>
-        /// Writes the static Timelines.handle under "handle". The id argument is not written into
-        /// the message.
+        /// Writes the id argument under "id".
         /// </summary>
         public long getNodeFromId(double id)
         {
             Helper.ByteUtil msg = new Helper.ByteUtil();
             msg.writeID((int)cmd.Timelines.GetNodeFromId);
             msg.writeMethode("Pixera.Timelines." + System.Reflection.MethodBase.GetCurrentMethod().Name);
-            msg.writeParamsLong("handle", Timelines.handle);
+            msg.writeParamsDouble("id", id);
             msg.endparams();
             msg = c.Send(msg);
             return msg.readLong();

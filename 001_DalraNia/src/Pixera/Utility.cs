@@ -52,6 +52,17 @@ namespace DalraNia.Pixera
             return data.readString();
         }
 
+        public void requestCallback(string functionName)
+        {
+            ByteUtil data = new ByteUtil();
+            data.writeID(5);
+            data.writeMethode("Pixera.Utility." + MethodBase.GetCurrentMethod().Name);
+            data.writeParamsString("functionName", functionName);
+            data.endparams();
+
+            data = c.Send(data);
+        }
+
         public void setShowContextInReplies(bool doShow)
         {
             ByteUtil data = new ByteUtil();

@@ -617,12 +617,12 @@ namespace Pixera
         }
 
         /// <summary>
-        /// Looks up a cue at the given index and then calls a Layer method on that handle.
+        /// Looks up the layer at the given index and then calls a Layer method on that handle.
         /// </summary>
         public void SetResourceAtIndexAtTimelineByName(string TimelineName, int LayerIndex, double frame)
         {
             Timelines.handle = Timelines.getTimelineFromName(TimelineName);
-            Timelines.handle = Timelines.Timeline.getCueAtIndex(LayerIndex);
+            Timelines.handle = Timelines.Timeline.getLayerAtIndex(LayerIndex);
             Timelines.handle = Timelines.Layer.createClipAtTime(frame);
         }
 

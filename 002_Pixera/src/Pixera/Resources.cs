@@ -70,8 +70,8 @@ namespace Pixera
         }
 
         /// <summary>
-        /// getName and getId address handle, but the thumbnail request addresses file_handle. Both
-        /// fields must be assigned before use.
+        /// getName, getId and the thumbnail request address handle, which must be assigned before
+        /// use.
         /// </summary>
         public class Resource
         {
@@ -110,7 +110,7 @@ namespace Pixera
                 ByteUtil c = new ByteUtil();
                 c.writeID(16);
                 c.writeMethode("Pixera.Resources.Resource." + MethodBase.GetCurrentMethod().Name);
-                c.writeParamsLong("handle", file_handle);
+                c.writeParamsLong("handle", handle);
                 c.endparams();
                 c = PixeraClient.c.Send(c);
                 return c.readString();

@@ -114,12 +114,12 @@ namespace Pixera
             }
 
             /// <summary>
-            /// The index argument is not sent; the request uses the current handle, just like the
-            /// overload above.
+            /// Selects the screen at index in handle_List first, as getScreensResult does.
             /// </summary>
             public static bool setPosition(int index, double xPos, double yPos, double zPos)
             {
                 CLIENT client = c;
+                handle = handle_List[index];
 
                 ByteUtil byteUtil = new ByteUtil();
                 byteUtil.writeID(9);

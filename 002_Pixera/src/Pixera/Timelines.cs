@@ -57,14 +57,14 @@ namespace Pixera
         }
 
         /// <summary>
-        /// Sends the current handle as the only parameter.
+        /// Sends the id as the only parameter.
         /// </summary>
         public static long getNodeFromId(double id)
         {
             ByteUtil c = new ByteUtil();
             c.writeID(43);
             c.writeMethode("Pixera.Timelines." + MethodBase.GetCurrentMethod().Name);
-            c.writeParamsLong("handle", handle);
+            c.writeParamsDouble("id", id);
 
             c.endparams();
             c = PixeraClient.c.Send(c);
@@ -463,6 +463,7 @@ namespace Pixera
                 c.writeID(41);
                 c.writeMethode("Pixera.Timelines.Clip." + MethodBase.GetCurrentMethod().Name);
                 c.writeParamsLong("handle", Timelines.handle);
+                c.writeParamsDouble("resId", resId);
                 c.endparams();
                 c = PixeraClient.c.Send(c);
             }
@@ -473,6 +474,9 @@ namespace Pixera
                 c.writeID(42);
                 c.writeMethode("Pixera.Timelines.Clip." + MethodBase.GetCurrentMethod().Name);
                 c.writeParamsLong("handle", Timelines.handle);
+                c.writeParamsString("namePath", namePath);
+                c.writeParamsDouble("time", time);
+                c.writeParamsDouble("value", value);
                 c.endparams();
                 c = PixeraClient.c.Send(c);
             }
