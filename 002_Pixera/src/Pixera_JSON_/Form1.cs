@@ -11,6 +11,173 @@ namespace Pixera_JSON_
 {
     public partial class Form1 : Form
     {
+        private PixeraClient client;
+        private PixeraClient clientBackup;
+        /// <summary>
+        /// Timelines by handle, each with its cues; timelines_total holds the same timelines by
+        /// position "0", "1", ... in the order of timeline_handle_list.
+        /// </summary>
+        private JObject timeline_list = new JObject();
+        private JObject timelines_total = new JObject();
+        private List<long> timeline_handle_list = new List<long>();
+        private List<JObject> fadeList = new List<JObject>();
+        private DataGridView dgw_selected;
+        private DataGridView.HitTestInfo myHitTest;
+        private TextBox box_change_name;
+        private TextBox box_change_jump;
+        private int connectionError;
+        private bool sliderMouseDown;
+        private bool getTimelineOpacity = true;
+        private int _totalDelta;
+        private int panel5_mouseover;
+
+        public Form1()
+        {
+            InitializeComponent();
+        }
+
+        #region connection
+
+        /// <summary>
+        /// Connects to the entered server, and to the backup server when its box is checked, then
+        /// reloads and starts polling; clicked again it disconnects.
+        /// </summary>
+        private void connect_Click(object sender, EventArgs e)
+        {
+            if (client != null)
+            {
+                timer4.Enabled = false;
+                client.Dispose();
+                client = null;
+                clientBackup?.Dispose();
+                clientBackup = null;
+                connect.Text = "connect";
+                return;
+            }
+            try
+            {
+                client = new PixeraClient(ipAdress.Text, (int)numericUpDown1.Value);
+                error.Visible = false;
+            }
+            catch
+            {
+                error.Visible = true;
+                return;
+            }
+            if (backupCheckbox.Checked)
+            {
+                try
+                {
+                    clientBackup = new PixeraClient(ipAdressBackup.Text, (int)numericUpDown2.Value);
+                    errorBackup.Visible = false;
+                }
+                catch
+                {
+                    errorBackup.Visible = true;
+                }
+            }
+            connect.Text = "disconnect";
+            reload.PerformClick();
+            timer4.Enabled = true;
+        }
+
+        /// <summary>
+        /// Rebuilds the timeline lists, keeping each panel's chosen timeline, and one overview row
+        /// per timeline in panel5.
+        /// </summary>
+        private void reload_Click(object sender, EventArgs e)
+        {
+            if (client == null) { return; }
+            create_timeline_list();
+            timeline_handle_list = client.getTimelines();
+            timelines_total.RemoveAll();
+            for (int k = 0; k < timeline_handle_list.Count; k++)
+            {
+                timelines_total.Add(k.ToString(), timeline_list[timeline_handle_list[k].ToString()]);
+            }
+
+            foreach (ComboBox cb in new[] { timeline1, timeline2, timeline3 })
+            {
+                string chosen = cb.Text;
+                cb.Items.Clear();
+                foreach (JToken timeline in timelines_total.PropertyValues())
+                {
+                    cb.Items.Add((string)timeline["name"]);
+                }
+                cb.SelectedIndex = cb.Items.IndexOf(chosen);
+            }
+
+            foreach (Panel row in panel5.Controls.OfType<Panel>().ToList())
+            {
+                row.Dispose();
+            }
+            for (int k = 0; k < timelines_total.Count; k++)
+            {
+                Panel row = new Panel { Name = "timelines_" + (k + 1).ToString(), Location = new Point(0, k * 46), Size = new Size(panel5.Width - timelines_scrollbar.Width - 2, 46) };
+                row.Controls.Add(new Label { Name = "label_name", Text = (string)timelines_total[k.ToString()]["name"], Location = new Point(4, 4), AutoSize = true });
+                row.Controls.Add(new Label { Name = "label_time", Text = "00:00:00:00", Location = new Point(4, 24), AutoSize = true });
+                row.Controls.Add(new Label { Name = "label_time_prev", Text = "00:00:00:00", Location = new Point(120, 24), AutoSize = true });
+                panel5.Controls.Add(row);
+            }
+            timelines_scrollbar.Value = 0;
+            timelines_scrollbar.Maximum = Math.Max(0, timelines_total.Count - 1);
+        }
+
+        /// <summary>
+        /// Fills the grid of the combo box's panel with one row per cue of the chosen timeline.
+        /// </summary>
+        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ComboBox cb = (ComboBox)sender;
+            DataGridView dgw = (DataGridView)cb.Parent.Controls["timelineGrid" + cb.Parent.Tag];
+            dgw.Rows.Clear();
+            if (cb.SelectedIndex < 0) { return; }
+            string handle = timeline_handle_list[cb.SelectedIndex].ToString();
+            if (timeline_list[handle]["cue"].Count() > 0)
+            {
+                dgw.Rows.Add(timeline_list[handle]["cue"].Count());
+            }
+            set_cues(dgw, handle);
+        }
+
+        #endregion
+
+        #region transport
+
+        /// <summary>
+        /// Runs a call on the timeline chosen in the button's panel, on the server and, when the
+        /// backup box is checked, on the backup server.
+        /// </summary>
+        private void onTimeline(object button, Action<PixeraClient, string> call)
+        {
+            string tag = ((Button)button).Tag.ToString();
+            string timeline = ((ComboBox)((Panel)this.Controls["panel" + tag]).Controls["timeline" + tag]).Text;
+            call(client, timeline);
+            if (backupCheckbox.Checked)
+                call(clientBackup, timeline);
+        }
+
+        private void play_Click(object sender, EventArgs e) { onTimeline(sender, (c, t) => c.TimelineSetTransportModeByName(t, 1)); }
+        private void pause_Click(object sender, EventArgs e) { onTimeline(sender, (c, t) => c.TimelineSetTransportModeByName(t, 2)); }
+        private void stop_Click(object sender, EventArgs e) { onTimeline(sender, (c, t) => c.TimelineSetTransportModeByName(t, 3)); }
+        private void next_Click(object sender, EventArgs e) { onTimeline(sender, (c, t) => c.moveToNextCue(t)); }
+        private void prev_Click(object sender, EventArgs e) { onTimeline(sender, (c, t) => c.moveToPreviousCue(t)); }
+        private void store_Click(object sender, EventArgs e) { onTimeline(sender, (c, t) => c.TimelineStoreByName(t)); }
+
+        /// <summary>
+        /// Goes to the cue selected in the panel's grid; grid rows are in cue order.
+        /// </summary>
+        private void jump_Click(object sender, EventArgs e)
+        {
+            string tag = ((Button)sender).Tag.ToString();
+            DataGridView dgw = (DataGridView)((Panel)this.Controls["panel" + tag]).Controls["timelineGrid" + tag];
+            if (dgw.SelectedRows.Count == 0) { return; }
+            int cue = dgw.SelectedRows[0].Index;
+            onTimeline(sender, (c, t) => c.TimelineGotoCueByIndex(t, cue));
+        }
+
+        #endregion
+
         #region Pictures
 
         void Next_MouseUP(object sender, MouseEventArgs e)
@@ -243,9 +410,9 @@ namespace Pixera_JSON_
         private void Cb_DropDownClosed(object sender, EventArgs e)
         {
             ComboBox cb = (ComboBox)sender;
-            // The combo's parent is the grid's editing panel, and that panel's parent is the grid
-            // itself.
-            DataGridView dgw = (DataGridView)cb.Parent.Parent;
+            // The combo is the grid's editing control, which knows its grid (its parent is the
+            // grid's editing panel on one runtime and the grid itself on another).
+            DataGridView dgw = ((DataGridViewComboBoxEditingControl)cb).EditingControlDataGridView;
             ComboBox timelinel = (ComboBox)dgw.Parent.Controls["timeline" + dgw.Tag.ToString()];
 
             // Cue rows are matched to timeline_list by position. The grid's row order must match

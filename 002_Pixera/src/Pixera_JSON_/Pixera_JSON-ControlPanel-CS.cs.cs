@@ -560,7 +560,7 @@ namespace Pixera_JSON_
         private void timelines_Scroll(object sender, ScrollEventArgs e)
         {
             int next = 0;
-            for (int i = 1; i <= timeline_total.Count; i++)
+            for (int i = 1; i <= timelines_total.Count; i++)
             {
                 panel5.Controls["timelines_" + i.ToString()].Location = new Point(0, next - timelines_scrollbar.Value * 46);
                 next = next + 46;
