@@ -231,7 +231,6 @@ namespace Pixera_JSON_
             this.timelineGrid1.MultiSelect = false;
             this.timelineGrid1.AllowUserToAddRows = false;
             this.timelineGrid1.AllowUserToDeleteRows = false;
-            this.timelineGrid1.RowHeadersVisible = false;
             this.timelineGrid1.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.timelineGrid1.BackgroundColor = System.Drawing.Color.FromArgb(31, 31, 31);
             this.timelineGrid1.DefaultCellStyle.BackColor = System.Drawing.Color.FromArgb(31, 31, 31);
@@ -244,6 +243,7 @@ namespace Pixera_JSON_
             this.timelineGrid1.Columns.Add("time", "time");
             this.timelineGrid1.Columns.Add(new System.Windows.Forms.DataGridViewComboBoxColumn { Name = "operation", HeaderText = "operation", Items = { "Play", "Pause", "Stop", "Jump" } });
             this.timelineGrid1.Columns.Add("jump", "jump target");
+            this.timelineGrid1.Columns["name"].ReadOnly = this.timelineGrid1.Columns["time"].ReadOnly = this.timelineGrid1.Columns["jump"].ReadOnly = true;
             //
             // label1
             //
@@ -484,7 +484,6 @@ namespace Pixera_JSON_
             this.timelineGrid2.MultiSelect = false;
             this.timelineGrid2.AllowUserToAddRows = false;
             this.timelineGrid2.AllowUserToDeleteRows = false;
-            this.timelineGrid2.RowHeadersVisible = false;
             this.timelineGrid2.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.timelineGrid2.BackgroundColor = System.Drawing.Color.FromArgb(31, 31, 31);
             this.timelineGrid2.DefaultCellStyle.BackColor = System.Drawing.Color.FromArgb(31, 31, 31);
@@ -497,6 +496,7 @@ namespace Pixera_JSON_
             this.timelineGrid2.Columns.Add("time", "time");
             this.timelineGrid2.Columns.Add(new System.Windows.Forms.DataGridViewComboBoxColumn { Name = "operation", HeaderText = "operation", Items = { "Play", "Pause", "Stop", "Jump" } });
             this.timelineGrid2.Columns.Add("jump", "jump target");
+            this.timelineGrid2.Columns["name"].ReadOnly = this.timelineGrid2.Columns["time"].ReadOnly = this.timelineGrid2.Columns["jump"].ReadOnly = true;
             //
             // label7
             //
@@ -737,7 +737,6 @@ namespace Pixera_JSON_
             this.timelineGrid3.MultiSelect = false;
             this.timelineGrid3.AllowUserToAddRows = false;
             this.timelineGrid3.AllowUserToDeleteRows = false;
-            this.timelineGrid3.RowHeadersVisible = false;
             this.timelineGrid3.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.timelineGrid3.BackgroundColor = System.Drawing.Color.FromArgb(31, 31, 31);
             this.timelineGrid3.DefaultCellStyle.BackColor = System.Drawing.Color.FromArgb(31, 31, 31);
@@ -750,6 +749,7 @@ namespace Pixera_JSON_
             this.timelineGrid3.Columns.Add("time", "time");
             this.timelineGrid3.Columns.Add(new System.Windows.Forms.DataGridViewComboBoxColumn { Name = "operation", HeaderText = "operation", Items = { "Play", "Pause", "Stop", "Jump" } });
             this.timelineGrid3.Columns.Add("jump", "jump target");
+            this.timelineGrid3.Columns["name"].ReadOnly = this.timelineGrid3.Columns["time"].ReadOnly = this.timelineGrid3.Columns["jump"].ReadOnly = true;
             //
             // label9
             //
