@@ -73,11 +73,19 @@ public class PanelTests : IDisposable
         typeof(Form1).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { msg, Keys.Return });
     }
 
+    /// <summary>
+    /// A double-click as the window system delivers it: down, up, down, double-click, up, each to
+    /// the grid or to the grid's child control under the pointer.
+    /// </summary>
     private void DoubleClick(DataGridView grid, int row, int column)
     {
-        grid.CurrentCell = grid.Rows[row].Cells[column];
         Rectangle cell = grid.GetCellDisplayRectangle(column, row, true);
-        Call("dgw_MouseDoubleClick", grid, new MouseEventArgs(MouseButtons.Left, 2, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0));
+        MouseEventArgs at = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+        foreach (string step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseDown", "OnMouseDoubleClick", "OnMouseUp" })
+        {
+            Control target = grid.GetChildAtPoint(at.Location) ?? grid;
+            typeof(Control).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { at });
+        }
     }
 
     [Fact]
@@ -219,12 +227,14 @@ public class PanelTests : IDisposable
         Return();
         Assert.Equal("Wait", (string)host.At(Show + ".cues[1].name"));
 
-        DoubleClick(grid, 1, 2);
-        ComboBox operation = (ComboBox)grid.EditingControl;
-        operation.SelectedIndex = 3;
-        Call("Cb_DropDownClosed", operation, EventArgs.Empty);
-        Assert.Equal(4, (int)host.At(Show + ".cues[1].operation"));
-        grid.EndEdit();
+        foreach (int pick in new[] { 3, 2 })
+        {
+            DoubleClick(grid, 1, 2);
+            ComboBox operation = (ComboBox)grid.EditingControl;
+            operation.SelectedIndex = pick;
+            operation.DroppedDown = false;
+            Assert.Equal(pick + 1, (int)host.At(Show + ".cues[1].operation"));
+        }
 
         DoubleClick(grid, 1, 3);
         ((TextBox)Field("box_change_jump")).Text = "00:00:04:05";
@@ -287,6 +297,21 @@ public class PanelTests : IDisposable
         other.TimelineSetTransportModeByName("Show", 1);
         Call("timer4_Tick", null, EventArgs.Empty);
         Assert.Equal(Color.FromArgb(0, 255, 0), row.Controls["label_name"].ForeColor);
+
+        // The playhead passes a cue with nothing else changed: the highlight moves on screen.
+        Application.DoEvents();
+        other.TimelineSetCurrentFrameByName("Show", 300);
+        Call("timer4_Tick", null, EventArgs.Empty);
+        Application.DoEvents();
+        Rectangle loop = grid.GetCellDisplayRectangle(1, 2, true);
+        using (Bitmap seen = new Bitmap(1, 1))
+        {
+            using (Graphics screen = Graphics.FromImage(seen))
+            {
+                screen.CopyFromScreen(grid.PointToScreen(new Point(loop.X + 2, loop.Y + 2)), Point.Empty, seen.Size);
+            }
+            Assert.Equal(Color.Green.ToArgb(), seen.GetPixel(0, 0).ToArgb());
+        }
         other.Dispose();
     }
 

@@ -138,6 +138,9 @@ namespace Pixera_JSON_
                 dgw.Rows.Add(timeline_list[handle]["cue"].Count());
             }
             set_cues(dgw, handle);
+            // Operation cells start read-only, so a click opens no editor until the double-click
+            // handler unlocks the cell.
+            foreach (DataGridViewRow row in dgw.Rows) row.Cells[2].ReadOnly = true;
         }
 
         #endregion
@@ -425,6 +428,10 @@ namespace Pixera_JSON_
             this.client.setOperation((long)(timeline_list[handle]["cue"][cueRow]["handle"]), (cb.SelectedIndex) + 1);
             if (backupCheckbox.Checked)
                 this.clientBackup.setOperation((long)(timeline_list[handle]["cue"][cueRow]["handle"]), (cb.SelectedIndex) + 1);
+            // The edit ends and the cell is locked again, so the next click on it reaches the
+            // double-click handler instead of an editor that sends nothing.
+            dgw.EndEdit();
+            dgw.Rows[cueRow].Cells[2].ReadOnly = true;
         }
 
         #endregion

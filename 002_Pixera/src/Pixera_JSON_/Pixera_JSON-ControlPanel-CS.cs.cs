@@ -110,6 +110,9 @@ namespace Pixera_JSON_
                                             break;
                                         }
                                     }
+                                    // A row's style change alone does not repaint the grid on
+                                    // every runtime.
+                                    timelineGrid1.Invalidate();
                                 }
                             }
 
@@ -130,6 +133,7 @@ namespace Pixera_JSON_
                                             break;
                                         }
                                     }
+                                    timelineGrid2.Invalidate();
                                 }
                             }
                             if (timeline3.SelectedIndex > -1)
@@ -149,6 +153,7 @@ namespace Pixera_JSON_
                                             break;
                                         }
                                     }
+                                    timelineGrid3.Invalidate();
                                 }
                             }
                             for (int k = 0; k < timelines_total.Count; k++)
