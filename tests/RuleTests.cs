@@ -50,6 +50,17 @@ public class RuleTests : IDisposable
     }
 
     [Fact]
+    public void TimecodesKeepTheWholeSecondThatFloatingPointWouldDrop()
+    {
+        client.TimelineSetCurrentFrameByName("Show", 3075);
+        host.At(Show + ".cues[3]")["time"] = 3075;
+        Assert.Equal("00:02:03:00", client.TimelineGetCurrentTimeByName("Show").totalTime);
+        Assert.Equal("00:02:03:00", client.CueGetCuesTimeList("Show").timecode[3]);
+        Assert.Equal("00:02:03:00", staticClient.TimelineGetCurrentTimeByName("Show").totalTime);
+        Assert.Equal("00:02:03:00", staticClient.CueGetCuesTimeList("Show").timecode[3]);
+    }
+
+    [Fact]
     public void SetOperationMapsFourAndFiveToJumpWithTheirJumpModes()
     {
         long hold = client.CueGetCuesHandleList("Show")[1];

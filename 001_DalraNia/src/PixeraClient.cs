@@ -767,9 +767,9 @@ namespace DalraNia
             time.hours = System.Convert.ToInt16(Math.Floor(Frame / (60 * (60 * fps))));
             time.minutes = System.Convert.ToInt16(Math.Floor(Frame / (60 * fps) - time.hours * 60));
             Console.WriteLine(Frame);
-            // Frame/(60*fps)*60 equals Frame/fps, i.e. total seconds, so the hour and minute
-            // seconds are subtracted to keep only the seconds within the minute.
-            time.seconds = System.Convert.ToInt16(Math.Floor(Frame / (60 * fps) * 60.0
+            // Frame/fps is the total seconds, so the hour and minute seconds are subtracted to
+            // keep only the seconds within the minute.
+            time.seconds = System.Convert.ToInt16(Math.Floor(Frame / fps
                 - (time.hours * 60 * 60 + time.minutes * 60)));
             time.frames = System.Convert.ToInt16(Math.Floor(Frame
                 - (time.hours * 60 * 60 * fps + time.minutes * 60 * fps + time.seconds * fps)));
@@ -1422,7 +1422,7 @@ namespace DalraNia
                 int h = System.Convert.ToInt16(Math.Floor(Frame / (60 * (60 * fps))));
                 int m = System.Convert.ToInt16(Math.Floor(Frame / (60 * fps) - h * 60));
                 Console.WriteLine(Frame);
-                int s = System.Convert.ToInt16(Math.Floor(Frame / (60 * fps) * 60.0
+                int s = System.Convert.ToInt16(Math.Floor(Frame / fps
                     - (h * 60 * 60 + m * 60)));
                 int f = System.Convert.ToInt16(Math.Floor(Frame
                     - (h * 60 * 60 * fps + m * 60 * fps + s * fps)));

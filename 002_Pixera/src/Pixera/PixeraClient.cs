@@ -466,7 +466,7 @@ namespace Pixera
             tmp.minutes = Convert.ToInt16(Math.Floor(TotalFrames / (60 * FPS) - (tmp.hours * 60)));
             Console.WriteLine(TotalFrames);
 
-            tmp.seconds = Convert.ToInt16(Math.Floor(TotalFrames / (60 * FPS) * 60 - (tmp.hours * 60 * 60 + tmp.minutes * 60)));
+            tmp.seconds = Convert.ToInt16(Math.Floor(TotalFrames / FPS - (tmp.hours * 60 * 60 + tmp.minutes * 60)));
             tmp.frames = Convert.ToInt16(Math.Floor(TotalFrames - ((tmp.hours * 60 * 60 * FPS) + (tmp.minutes * 60 * FPS) + (tmp.seconds * FPS))));
 
             // Each field is padded to at least two digits; values of 100 or more are printed in
@@ -783,7 +783,7 @@ namespace Pixera
                 int hours = Convert.ToInt16(Math.Floor(TotalFrames / (60 * 60 * FPS)));
                 int minutes = Convert.ToInt16(Math.Floor(TotalFrames / (60 * FPS) - (hours * 60)));
                 Console.WriteLine(TotalFrames);
-                int seconds = Convert.ToInt16(Math.Floor(TotalFrames / (60 * FPS) * 60 - (hours * 60 * 60 + minutes * 60)));
+                int seconds = Convert.ToInt16(Math.Floor(TotalFrames / FPS - (hours * 60 * 60 + minutes * 60)));
                 int frames = Convert.ToInt16(Math.Floor(TotalFrames - ((hours * 60 * 60 * FPS) + (minutes * 60 * FPS) + (seconds * FPS))));
 
                 string name = "";

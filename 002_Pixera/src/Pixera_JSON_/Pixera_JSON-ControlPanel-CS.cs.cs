@@ -516,7 +516,7 @@ namespace Pixera_JSON_
             string ret = "";
             int hours = Convert.ToInt16(Math.Floor(time / (60 * 60 * Fps)));
             int minute = Convert.ToInt16(Math.Floor(time / (60 * Fps) - hours * 60));
-            int seconds = Convert.ToInt16(Math.Floor((time / (60 * Fps) * 60) - ((hours * 60 * 60) + (minute * 60))));
+            int seconds = Convert.ToInt16(Math.Floor((time / Fps) - ((hours * 60 * 60) + (minute * 60))));
             // Frames are what remains after whole hours, minutes and seconds are subtracted, in
             // frame units.
             int frames = Convert.ToInt16(Math.Floor(time - ((hours * 60 * 60 * Fps) + (minute * 60 * Fps) + (seconds * Fps))));
