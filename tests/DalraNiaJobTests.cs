@@ -88,7 +88,7 @@ public class DalraNiaJobTests : IDisposable
         client.ScreenSetCameraPositionByName("Main", 0, 1, 20);
         Assert.Equal(20, (double)client.ScreenGetCameraPositionByName("Main")["zPos"]);
         client.ScreenSetCameraPositionWithLookAtByName("Main", 0, 1, 30);
-        Assert.Equal(30, (double)host.At(Main + ".cameraPositionWithLookAt.zPos"));
+        Assert.Equal(30, (double)client.ScreenGetCameraPositionByName("Main")["zPos"]);
         client.ScreenSetCameraRotationByName("Main", 10, 0, 0);
         Assert.Equal(10, (double)client.ScreenGetCameraRotationByName("Main")["xRot"]);
         client.ScreenSetCameraViewOffsetPositionByName("Main", 0, 5, 0);

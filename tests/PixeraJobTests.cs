@@ -40,6 +40,8 @@ public class PixeraJobTests : IDisposable
         Assert.Equal(new List<string> { "Main", "Side" }, client.getScreenNames());
         client.ScreenSetPositionByName("Side", 1, 2, 3);
         Assert.Equal(3, (double)host.At("screens[1].position.zPos"));
+        Screen.setNamedScreenPosition("Main", 4, 5, 6);
+        Assert.Equal(6, (double)host.At("screens[0].position.zPos"));
         client.ScreenGetScreenHandleByName("Main");
         client.setIsVisible(false);
         Assert.False(client.getIsVisible());
@@ -96,9 +98,12 @@ public class PixeraJobTests : IDisposable
         Assert.Equal("00:00:20:00", client.CueGetCuesTimeList("Show").timecode[2]);
         Assert.Equal(new List<string> { "Play", "Pause", "Jump", "Stop" }, client.CueGetCuesOperationList("Show"));
         Assert.Equal(new List<string> { "", "", "250", "" }, client.CueGetCuesJumpTargetList("Show"));
+        long start = client.CueGetCuesHandleList("Show")[0];
         long hold = client.CueGetCuesHandleList("Show")[1];
         client.setCueName(hold, "Wait");
         client.setJumpGoalLabel(hold, "Start");
+        Timelines.handle = hold;
+        Assert.Equal(start, Timelines.Cue.getJumpGoalCue());
         Assert.Equal("Wait", (string)client.getCueAttributes(hold)["name"]);
         Assert.Equal("Start", (string)host.At(Show + ".cues[1].jumpGoalLabel"));
 

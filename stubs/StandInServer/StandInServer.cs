@@ -55,7 +55,8 @@ namespace StandIn
             "setCurrentFrame", "blendToTime", "moveToNextCue", "moveToPreviousCue", "apply", "blendToThis", "getTimeline",
             "getNodes", "getNodeWithName", "getParamWithName", "getParameters", "setValues", "setTransport", "muteLayer",
             "unMuteLayer", "assignResource", "getAssignedResource", "createClip", "createClipAtTime", "getClipAtIndex",
-            "setFontWithName", "setFontWithPath", "setPosRotScale",
+            "setFontWithName", "setFontWithPath", "setPosRotScale", "setNamedScreenPosition", "setCameraPositionWithLookAt",
+            "getJumpGoalCue",
         };
 
         private static readonly string[] Recorded =
@@ -429,6 +430,8 @@ namespace StandIn
                 case "getScreens": return Handles(Children(Model, "screens"));
                 case "getScreenNames": return new JArray(Children(Model, "screens").Select(s => s.Obj["name"]));
                 case "getScreenWithName": return Named(Children(Model, "screens"), p["name"]);
+                case "setNamedScreenPosition": entries[Named(Children(Model, "screens"), p["name"])].Obj["position"] = Without(p, "name"); return null;
+                case "setCameraPositionWithLookAt": obj["cameraPosition"] = Without(p, "handle"); return null;
                 case "getFirstTimelineWithHomeScreen":
                     return Children(Model, "timelines").First(t => (string)t.Obj["homeScreen"] == (string)p["screenName"]).Handle;
                 case "getProjectors": return Handles(Children(Model, "projectors"));
@@ -491,6 +494,7 @@ namespace StandIn
                     if (!double.IsNaN(target)) obj["currentTime"] = target;
                     return null;
                 case "apply": Apply(e); return null;
+                case "getJumpGoalCue": return byObject[JumpGoalCue(e)].Handle;
                 case "blendToThis": Up(e, "timeline").Obj["currentTime"] = obj["time"]; return null;
                 case "getTimeline": return Up(e, "timeline").Handle;
 
@@ -560,8 +564,16 @@ namespace StandIn
             {
                 timeline["currentTime"] = (int)cue.Obj["jumpMode"] == 1
                     ? cue.Obj["jumpGoalTime"]
-                    : timeline["cues"].First(c => (string)c["name"] == (string)cue.Obj["jumpGoalLabel"])["time"];
+                    : JumpGoalCue(cue)["time"];
             }
+        }
+
+        /// <summary>
+        /// The cue of the same timeline that the cue's jump goal label names.
+        /// </summary>
+        private JObject JumpGoalCue(Entry cue)
+        {
+            return (JObject)Up(cue, "timeline").Obj["cues"].First(c => (string)c["name"] == (string)cue.Obj["jumpGoalLabel"]);
         }
     }
 }
