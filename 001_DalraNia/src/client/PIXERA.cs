@@ -65,9 +65,16 @@ namespace DalraNia.client
                 n_stream.Write(buf, 0, buf.Length);
 
                 n_stream.Flush();
-                // read 8 Bytes header-only
+                // read 8 Bytes header-only, in as many reads as it takes to arrive
                 byte[] bufIn = new byte[8];
-                n_stream.Read(bufIn, 0, bufIn.Length);
+                int got = 0;
+                while (got < bufIn.Length)
+                {
+                    int count = n_stream.Read(bufIn, got, bufIn.Length - got);
+                    if (count <= 0)
+                        break;
+                    got += count;
+                }
 
 
 

@@ -66,8 +66,18 @@ namespace Pixera
             stream.Write(raw_data, 0, raw_data.Length);
             stream.Flush();
 
+            // The header may arrive in pieces, so it is read until all 8 bytes are in.
             byte[] header = new byte[8];
-            stream.Read(header, 0, header.Length);
+            int got = 0;
+            while (got < header.Length)
+            {
+                int count = stream.Read(header, got, header.Length - got);
+                if (count <= 0)
+                {
+                    break;
+                }
+                got += count;
+            }
 
             // Any other start to the reply makes Send return null, and callers that read from the
             // result then throw.
