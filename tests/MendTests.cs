@@ -106,4 +106,22 @@ public class MendTests : IDisposable
         Assert.Equal(7, (double)host.At("screens[1].position.xPos"));
         Assert.Equal(0, (double)host.At("screens[0].position.xPos"));
     }
+
+    [Fact]
+    public void CuesAreCreatedAndObjectsFoundByTheirInstancePath()
+    {
+        long show = new DalraNia.Pixera.Timelines.Timeline(pixera).getHandleFromInstancePath("Show");
+        Assert.Equal(new DalraNia.Pixera.Timelines(pixera).getTimelineFromName("Show"), show);
+        DalraNia.Pixera.Timelines.handle = show;
+        long late = new DalraNia.Pixera.Timelines.Timeline(pixera).createCue("Late", 600, 1);
+        Assert.Equal(late, new DalraNia.Pixera.Timelines.Cue(pixera).getHandleFromInstancePath("Show.Late"));
+        Pixera.Timelines.handle = show;
+        Pixera.Timelines.Timeline.createCue("Later", 700, 3);
+        Assert.Equal(3, (int)host.At(Show + ".cues[?(@.name=='Later')].operation"));
+
+        Assert.Equal(new DalraNia.Pixera.Projectors(pixera).getProjectorWithName("Projector 2"),
+            new DalraNia.Pixera.Projectors.Projector(pixera).getHandleFromInstancePath("Projector 2"));
+        Assert.Equal(new DalraNia.Pixera.Resources(pixera).getResourceFolderWithNamePath("Texts"),
+            new DalraNia.Pixera.Resources.ResourceFolder(pixera).getHandleFromInstancePath("Texts"));
+    }
 }

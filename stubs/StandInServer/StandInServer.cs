@@ -51,7 +51,7 @@ namespace StandIn
             "getProjectorWithName", "getResources", "getResourceFolderWithNamePath", "getResourceAtIndex", "addResource",
             "getThumbnailAsBase64", "getJsonDescrip", "getConveyor", "registerParam", "registerScreen",
             "getHandleFromInstancePath", "getInstancePath", "getAttributes", "getLayers", "getLayerAtIndex",
-            "createLayer", "getCues", "getCueAtIndex", "getCueFromName", "getCueFromNumber", "creatCue", "removeThis",
+            "createLayer", "getCues", "getCueAtIndex", "getCueFromName", "getCueFromNumber", "createCue", "removeThis",
             "setCurrentFrame", "blendToTime", "moveToNextCue", "moveToPreviousCue", "apply", "blendToThis", "getTimeline",
             "getNodes", "getNodeWithName", "getParamWithName", "getParameters", "setValues", "setTransport", "muteLayer",
             "unMuteLayer", "assignResource", "getAssignedResource", "createClip", "createClipAtTime", "getClipAtIndex",
@@ -452,7 +452,7 @@ namespace StandIn
                 case "getConveyor": return Named(Children(Model, "conveyors"), p["conveyorName"]);
                 case "registerParam": return Resolve((string)p["instancePath"]);
                 case "registerScreen": return Named(Children(Model, "screens"), p["name"]);
-                case "getHandleFromInstancePath": return Resolve((string)(p["instancePath"] ?? p["pathinstancePath"]));
+                case "getHandleFromInstancePath": return Resolve((string)p["instancePath"]);
                 case "getInstancePath": return InstancePath(e);
                 case "getAttributes":
                     return new JObject(obj.Properties().Where(a => a.Value.Type != JTokenType.Array && a.Name != "time").Select(a => new JProperty(a.Name, a.Value)));
@@ -469,7 +469,7 @@ namespace StandIn
                 case "getCueAtIndex": return At(Children(obj, "cues"), p["index"]);
                 case "getCueFromName": return Named(Children(obj, "cues"), p["name"]);
                 case "getCueFromNumber": return Children(obj, "cues").First(c => (int)c.Obj["number"] == (int)p["number"]).Handle;
-                case "creatCue":
+                case "createCue":
                     long cue = Create(e, "cues", new JObject
                     {
                         { "name", p["name"] }, { "number", ((JArray)obj["cues"]).Count + 1 }, { "time", p["time"] }, { "operation", p["operation"] },

@@ -138,8 +138,7 @@ namespace DalraNia.Pixera
             }
 
             /// <summary>
-            /// Sends the parameter under the key "pathinstancePath", as named. Resource's version
-            /// uses the key "instancePath" instead.
+            /// Sends the parameter under the key "instancePath", as Resource's version does.
             /// </summary>
             public long getHandleFromInstancePath(string pathinstancePath)
             {
@@ -149,7 +148,7 @@ namespace DalraNia.Pixera
                 ByteUtil data = new ByteUtil();
                 data.writeID(10);
                 data.writeMethode("Pixera.Projectors.Projector." + MethodBase.GetCurrentMethod().Name);
-                data.writeParamsString("pathinstancePath", pathinstancePath);
+                data.writeParamsString("instancePath", pathinstancePath);
                 data.endparams();
 
                 data = c.Send(data);

@@ -221,7 +221,7 @@ namespace DalraNia.Pixera
                 ByteUtil data = new ByteUtil();
                 data.writeID(10);
                 data.writeMethode("Pixera.Resources.ResourceFolder." + MethodBase.GetCurrentMethod().Name);
-                data.writeParamsString("pathinstancePath", pathinstancePath);
+                data.writeParamsString("instancePath", pathinstancePath);
                 data.endparams();
 
                 data = c.Send(data);
@@ -599,8 +599,7 @@ namespace DalraNia.Pixera
             }
 
             /// <summary>
-            /// Sends the key "instancePath". The projector and folder variants send
-            /// "pathinstancePath".
+            /// Sends the key "instancePath", as the projector and folder variants do.
             /// </summary>
             new public long getHandleFromInstancePath(string instancePath)
             {

@@ -296,7 +296,7 @@ namespace DalraNia.Pixera
             /// Parameters go out as name, time, operation, in that order. operation is a plain int
             /// whose meaning is defined by the server. Returns the new cue's handle.
             /// </summary>
-            public long creatCue(string name, double time, int operation)
+            public long createCue(string name, double time, int operation)
             {
                 Helper.ByteUtil msg = new Helper.ByteUtil();
                 msg.writeID((int)cmd.Timelines.Timeline.CreateCue);
@@ -406,15 +406,15 @@ namespace DalraNia.Pixera
             }
 
             /// <summary>
-            /// Takes no handle. The server resolves the path string to a handle. The key
-            /// "pathinstancePath" is sent exactly as the parameter name reads.
+            /// Takes no handle. The server resolves the path string to a handle. The key is
+            /// "instancePath", as in the other getHandleFromInstancePath calls.
             /// </summary>
             public long getHandleFromInstancePath(string pathinstancePath)
             {
                 Helper.ByteUtil msg = new Helper.ByteUtil();
                 msg.writeID((int)cmd.Modules.GetModule);
                 msg.writeMethode("Pixera.Timelines.Timeline." + System.Reflection.MethodBase.GetCurrentMethod().Name);
-                msg.writeParamsString("pathinstancePath", pathinstancePath);
+                msg.writeParamsString("instancePath", pathinstancePath);
                 msg.endparams();
                 msg = c.Send(msg);
                 return msg.readLong();
@@ -1572,7 +1572,7 @@ namespace DalraNia.Pixera
                 Helper.ByteUtil msg = new Helper.ByteUtil();
                 msg.writeID((int)cmd.Modules.GetModule);
                 msg.writeMethode("Pixera.Timelines.Cue." + System.Reflection.MethodBase.GetCurrentMethod().Name);
-                msg.writeParamsString("pathinstancePath", pathinstancePath);
+                msg.writeParamsString("instancePath", pathinstancePath);
                 msg.endparams();
                 msg = c.Send(msg);
                 return msg.readLong();

@@ -266,7 +266,7 @@ namespace Pixera
             /// Sends four parameters in this order: handle, name, time and operation. Returns the
             /// new cue's handle.
             /// </summary>
-            public static long creatCue(string name, double time, int operation)
+            public static long createCue(string name, double time, int operation)
             {
                 ByteUtil c = new ByteUtil();
                 c.writeID(32);
