@@ -142,7 +142,13 @@ public class PanelTests : IDisposable
     {
         Connect();
         Choose(1, "Show");
-        for (int failure = 1; failure <= 3; failure++)
+        // The connection drops: the failed poll counts and the panel connects again.
+        ((DalraNia.PixeraClient)Field("client")).Dispose();
+        Call("timer4_Tick", null, EventArgs.Empty);
+        Assert.Equal(1, (int)Field("connectionError"));
+        Assert.Equal("Show", Ctl<ComboBox>("timeline1").Text);
+        Assert.Equal(3, ((DalraNia.PixeraClient)Field("client")).getTimelines().Count);
+        for (int failure = 2; failure <= 3; failure++)
         {
             ((JObject)Field("timelines_total")).RemoveAll();
             Call("timer4_Tick", null, EventArgs.Empty);

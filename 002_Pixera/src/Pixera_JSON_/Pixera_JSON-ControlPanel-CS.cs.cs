@@ -21,14 +21,8 @@ namespace Pixera_JSON_
             try
             {
                 if (client == null) { return; }
-                List<JObject> ar = null;
-                // A failing poll leaves ar null, so the tick ends quietly without counting as a
-                // connection error. Only failures after the poll reach the outer catch.
-                try
-                {
-                    ar = client.poolMonitoring();
-                }
-                catch { }
+                // A failing poll throws, and the outer catch counts it as a connection error.
+                List<JObject> ar = client.poolMonitoring();
 
                 if (ar == null) { return; }
                 for (int i = 0; i < ar.Count; i++)
