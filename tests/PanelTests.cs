@@ -325,7 +325,6 @@ public class PanelTests : IDisposable
     public void ShortKeys_EnterFiresTheSelectedGridsJumpAndMovesOn()
     {
         Connect();
-        Choose(1, "Intro");
         DataGridView grid = Choose(2, "Show");
         Ctl<CheckBox>("shortkeys").Checked = true;
         grid.CurrentCell = grid.Rows[1].Cells[0];

@@ -385,7 +385,9 @@ namespace Pixera_JSON_
                 if (cb != null)
                 {
                     cb.DroppedDown = true;
-                    // A handler is added on every double-click on this column.
+                    // The grid may reuse its editing control, so the handler is taken off before it
+                    // is added, and a pick is sent once.
+                    cb.DropDownClosed -= new EventHandler(Cb_DropDownClosed);
                     cb.DropDownClosed += new EventHandler(Cb_DropDownClosed);
                 }
             }
@@ -490,9 +492,6 @@ namespace Pixera_JSON_
                         if (textInput.Count() == 4)
                         {
                             int cueRow = dgw.SelectedRows[0].Index;
-                            this.client.setJumpMode((long)(timeline_list[handle]["cue"][cueRow]["handle"]), 1);
-                            if (backupCheckbox.Checked)
-                                this.clientBackup.setJumpMode((long)(timeline_list[handle]["cue"][cueRow]["handle"]), 1);
                             double hour = Convert.ToDouble(textInput[0]);
                             double minutes = Convert.ToDouble(textInput[1]);
                             double seconds = Convert.ToDouble(textInput[2]);
@@ -500,12 +499,16 @@ namespace Pixera_JSON_
                             int fps = (int)(timeline_list[handle]["fps"]);
 
                             // Counts frames from the start, e.g. "00:01:02:05" at 25 fps gives
-                            // 60*25 + 2*25 + 5 = 1555. A part that is not a number throws, and the
-                            // catch below shows the error label.
+                            // 60*25 + 2*25 + 5 = 1555. A part that is not a number throws before
+                            // anything is sent, and the catch below shows the error label.
                             double time = hour * 60 * 60 * fps;
                             time += minutes * 60 * fps;
                             time += seconds * fps;
                             time += frames;
+
+                            this.client.setJumpMode((long)(timeline_list[handle]["cue"][cueRow]["handle"]), 1);
+                            if (backupCheckbox.Checked)
+                                this.clientBackup.setJumpMode((long)(timeline_list[handle]["cue"][cueRow]["handle"]), 1);
 
                             this.client.setJumpGoalTime((long)(timeline_list[handle]["cue"][cueRow]["handle"]), time);
                             if (backupCheckbox.Checked)
@@ -529,9 +532,9 @@ namespace Pixera_JSON_
                     }
                 }
 
-                // Enter is swallowed with nothing fired whenever timelineGrid1 has no current row,
-                // whichever grid is selected.
-                if (timelineGrid1.CurrentRow == null) return true;
+                // Enter is swallowed with nothing fired when no grid is selected or the selected
+                // grid has no current row.
+                if (dgw_selected == null || dgw_selected.CurrentRow == null) return true;
 
                 //Shortkeys
                         if (shortkeys.Checked && dgw_selected != null && dgw_selected.SelectedRows.Count > 0 && dgw_selected.SelectedRows[0].Index <= dgw_selected.RowCount - 1)
