@@ -8,7 +8,7 @@ using Newtonsoft.Json.Linq;
 using Xunit;
 
 /// <summary>
-/// The jobs of the library in 001_DalraNia, through DalraNia.PixeraClient against the stand-in.
+/// The jobs of the library in src/DalraNia, through DalraNia.PixeraClient against the stand-in.
 /// </summary>
 public class DalraNiaJobTests : IDisposable
 {

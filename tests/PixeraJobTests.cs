@@ -6,7 +6,7 @@ using Pixera;
 using Xunit;
 
 /// <summary>
-/// The jobs of the static library in 002_Pixera/src/Pixera, through Pixera.PixeraClient.ConnectTcp
+/// The jobs of the static library in src/Pixera, through Pixera.PixeraClient.ConnectTcp
 /// against the stand-in.
 /// </summary>
 public class PixeraJobTests : IDisposable
