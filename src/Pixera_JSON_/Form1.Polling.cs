@@ -22,38 +22,38 @@ namespace Pixera_JSON_
             {
                 if (client == null) { return; }
                 // A failing poll throws, and the outer catch counts it as a connection error.
-                List<JObject> ar = client.poolMonitoring();
+                List<JObject> monitoring = client.poolMonitoring();
 
-                if (ar == null) { return; }
-                for (int i = 0; i < ar.Count; i++)
+                if (monitoring == null) { return; }
+                for (int i = 0; i < monitoring.Count; i++)
                 {
                     // Countdown entries fill the "remaining" labels. The three selectors share one
                     // lookup rule: SelectedIndex indexes timeline_handle_list and, as a string
                     // key, timelines_total. Both must therefore list timelines in the same order.
-                    if (ar[i]["name"].ToString() == "timelineCountdowns")
+                    if (monitoring[i]["name"].ToString() == "timelineCountdowns")
                     {
-                        List<JToken> a = ar[i]["entries"].ToList();
-                        for (int j = 0; j < a.Count; j++)
+                        List<JToken> entries = monitoring[i]["entries"].ToList();
+                        for (int j = 0; j < entries.Count; j++)
                         {
                             if (timeline1.SelectedIndex > -1)
                             {
-                                if (a[j]["handle"].ToString() == timeline_handle_list[timeline1.SelectedIndex].ToString())
+                                if (entries[j]["handle"].ToString() == timeline_handle_list[timeline1.SelectedIndex].ToString())
                                 {  
-                                    label5.Text = getTimeAsString((double)a[j]["value"], (int)timelines_total[timeline1.SelectedIndex.ToString()]["fps"]);
+                                    label5.Text = getTimeAsString((double)entries[j]["value"], (int)timelines_total[timeline1.SelectedIndex.ToString()]["fps"]);
                                 }
                             }
                             if (timeline2.SelectedIndex > -1)
                             {
-                                if (a[j]["handle"].ToString() == timeline_handle_list[timeline2.SelectedIndex].ToString())
+                                if (entries[j]["handle"].ToString() == timeline_handle_list[timeline2.SelectedIndex].ToString())
                                 {
-                                    label10.Text = getTimeAsString((double)a[j]["value"], (int)timelines_total[timeline2.SelectedIndex.ToString()]["fps"]);
+                                    label10.Text = getTimeAsString((double)entries[j]["value"], (int)timelines_total[timeline2.SelectedIndex.ToString()]["fps"]);
                                 }
                             }
                             if (timeline3.SelectedIndex > -1)
                             {
-                                if (a[j]["handle"].ToString() == timeline_handle_list[timeline3.SelectedIndex].ToString())
+                                if (entries[j]["handle"].ToString() == timeline_handle_list[timeline3.SelectedIndex].ToString())
                                 {
-                                    label11.Text = getTimeAsString((double)a[j]["value"], (int)timelines_total[timeline3.SelectedIndex.ToString()]["fps"]);
+                                    label11.Text = getTimeAsString((double)entries[j]["value"], (int)timelines_total[timeline3.SelectedIndex.ToString()]["fps"]);
                                 }
                             }
 
@@ -62,10 +62,10 @@ namespace Pixera_JSON_
                             // keys start at "0", hence k + 1.
                             for (int k = 0; k < timelines_total.Count; k++)
                             {
-                                if (a[j]["handle"].ToString() == timelines_total[k.ToString()]["handle"].ToString())
+                                if (entries[j]["handle"].ToString() == timelines_total[k.ToString()]["handle"].ToString())
                                 {
-                                    Label a1 = (Label)((Panel)(panel5.Controls["timelines_" + (k + 1).ToString()])).Controls["label_time_prev"];
-                                    a1.Text = getTimeAsString((double)a[j]["value"], (int)timelines_total[k.ToString()]["fps"]);
+                                    Label label = (Label)panel5.Controls["timelines_" + (k + 1)].Controls["label_time_prev"];
+                                    label.Text = getTimeAsString((double)entries[j]["value"], (int)timelines_total[k.ToString()]["fps"]);
                                 }
                             }
                         }
@@ -73,17 +73,17 @@ namespace Pixera_JSON_
 
                     // Position entries drive the elapsed-time labels and the cue highlight in each
                     // visible grid.
-                    if (ar[i]["name"].ToString() == "timelinePositions")
+                    if (monitoring[i]["name"].ToString() == "timelinePositions")
                     {
-                        List<JToken> a = ar[i]["entries"].ToList();
-                        for (int j = 0; j < a.Count; j++)
+                        List<JToken> entries = monitoring[i]["entries"].ToList();
+                        for (int j = 0; j < entries.Count; j++)
                         {
                             if (timeline1.SelectedIndex > -1)
                             {
-                                if (a[j]["handle"].ToString() == timeline_handle_list[timeline1.SelectedIndex].ToString())
+                                if (entries[j]["handle"].ToString() == timeline_handle_list[timeline1.SelectedIndex].ToString())
                                 {
                                     
-                                    label1.Text = getTimeAsString((double)a[j]["value"], (int)timelines_total[timeline1.SelectedIndex.ToString()]["fps"]);
+                                    label1.Text = getTimeAsString((double)entries[j]["value"], (int)timelines_total[timeline1.SelectedIndex.ToString()]["fps"]);
                                     // All rows are reset to the base colour before one is painted
                                     // green. Without the reset, earlier highlights would stay lit
                                     // as the playhead moves.
@@ -98,7 +98,7 @@ namespace Pixera_JSON_
                                     // grid must hold the cue list in the same order.
                                     for (int m = 0; m < timelineGrid1.RowCount; m++)
                                     {
-                                        if ((double)timeline_list[timeline_handle_list[timeline1.SelectedIndex].ToString()]["cue"][m]["time"] >= (double)a[j]["value"])
+                                        if ((double)timeline_list[timeline_handle_list[timeline1.SelectedIndex].ToString()]["cue"][m]["time"] >= (double)entries[j]["value"])
                                         {
                                             timelineGrid1.Rows[m].DefaultCellStyle.BackColor = Color.Green;
                                             break;
@@ -112,16 +112,16 @@ namespace Pixera_JSON_
 
                             if (timeline2.SelectedIndex > -1)
                             {
-                                if (a[j]["handle"].ToString() == timeline_handle_list[timeline2.SelectedIndex].ToString())
+                                if (entries[j]["handle"].ToString() == timeline_handle_list[timeline2.SelectedIndex].ToString())
                                 {
-                                    label7.Text = getTimeAsString((double)a[j]["value"], (int)timelines_total[timeline2.SelectedIndex.ToString()]["fps"]);
+                                    label7.Text = getTimeAsString((double)entries[j]["value"], (int)timelines_total[timeline2.SelectedIndex.ToString()]["fps"]);
                                     for (int m = 0; m < timelineGrid2.RowCount; m++)
                                     {
                                         timelineGrid2.Rows[m].DefaultCellStyle.BackColor = Color.FromArgb(31, 31, 31);
                                     }
                                     for (int m = 0; m < timelineGrid2.RowCount; m++)
                                     {
-                                        if ((double)timeline_list[timeline_handle_list[timeline2.SelectedIndex].ToString()]["cue"][m]["time"] >= (double)a[j]["value"])
+                                        if ((double)timeline_list[timeline_handle_list[timeline2.SelectedIndex].ToString()]["cue"][m]["time"] >= (double)entries[j]["value"])
                                         {
                                             timelineGrid2.Rows[m].DefaultCellStyle.BackColor = Color.Green;
                                             break;
@@ -132,16 +132,16 @@ namespace Pixera_JSON_
                             }
                             if (timeline3.SelectedIndex > -1)
                             {
-                                if (a[j]["handle"].ToString() == timeline_handle_list[timeline3.SelectedIndex].ToString())
+                                if (entries[j]["handle"].ToString() == timeline_handle_list[timeline3.SelectedIndex].ToString())
                                 {
-                                    label9.Text = getTimeAsString((double)a[j]["value"], (int)timelines_total[timeline3.SelectedIndex.ToString()]["fps"]);
+                                    label9.Text = getTimeAsString((double)entries[j]["value"], (int)timelines_total[timeline3.SelectedIndex.ToString()]["fps"]);
                                     for (int m = 0; m < timelineGrid3.RowCount; m++)
                                     {
                                         timelineGrid3.Rows[m].DefaultCellStyle.BackColor = Color.FromArgb(31, 31, 31);
                                     }
                                     for (int m = 0; m < timelineGrid3.RowCount; m++)
                                     {
-                                        if ((double)timeline_list[timeline_handle_list[timeline3.SelectedIndex].ToString()]["cue"][m]["time"] >= (double)a[j]["value"])
+                                        if ((double)timeline_list[timeline_handle_list[timeline3.SelectedIndex].ToString()]["cue"][m]["time"] >= (double)entries[j]["value"])
                                         {
                                             timelineGrid3.Rows[m].DefaultCellStyle.BackColor = Color.Green;
                                             break;
@@ -152,10 +152,10 @@ namespace Pixera_JSON_
                             }
                             for (int k = 0; k < timelines_total.Count; k++)
                             {
-                                if (a[j]["handle"].ToString() == timelines_total[k.ToString()]["handle"].ToString())
+                                if (entries[j]["handle"].ToString() == timelines_total[k.ToString()]["handle"].ToString())
                                 {
-                                    Label a1 = (Label)((Panel)(panel5.Controls["timelines_" + (k + 1).ToString()])).Controls["label_time"];
-                                    a1.Text = getTimeAsString((double)a[j]["value"], (int)timelines_total[k.ToString()]["fps"]);
+                                    Label label = (Label)panel5.Controls["timelines_" + (k + 1)].Controls["label_time"];
+                                    label.Text = getTimeAsString((double)entries[j]["value"], (int)timelines_total[k.ToString()]["fps"]);
                                 }
 
                             }
@@ -163,23 +163,23 @@ namespace Pixera_JSON_
                     }
                     // Transport value "1" turns the timeline name green; any other value turns it
                     // yellow.
-                    if (ar[i]["name"].ToString() == "timelineTransport")
+                    if (monitoring[i]["name"].ToString() == "timelineTransport")
                     {
-                        List<JToken> a = ar[i]["entries"].ToList();
-                        for (int j = 0; j < a.Count; j++)
+                        List<JToken> entries = monitoring[i]["entries"].ToList();
+                        for (int j = 0; j < entries.Count; j++)
                         {
                             for (int k = 0; k < timelines_total.Count; k++)
                             {
-                                if (a[j]["handle"].ToString() == timelines_total[k.ToString()]["handle"].ToString())
+                                if (entries[j]["handle"].ToString() == timelines_total[k.ToString()]["handle"].ToString())
                                 {
-                                    Label a1 = (Label)((Panel)(panel5.Controls["timelines_" + (k + 1).ToString()])).Controls["label_name"];
-                                    if (a[j]["value"].ToString() == "1")
+                                    Label label = (Label)panel5.Controls["timelines_" + (k + 1)].Controls["label_name"];
+                                    if (entries[j]["value"].ToString() == "1")
                                     {
-                                        a1.ForeColor = Color.FromArgb(0, 255, 0);
+                                        label.ForeColor = Color.FromArgb(0, 255, 0);
                                     }
                                     else
                                     {
-                                        a1.ForeColor = Color.FromArgb(255, 220, 0);
+                                        label.ForeColor = Color.FromArgb(255, 220, 0);
                                     }
                                     
                                 }
@@ -190,46 +190,43 @@ namespace Pixera_JSON_
                     // A changed cue rebuilds that timeline's whole cue array from the server, not
                     // just the one cue. This keeps times, attributes and order in step with the
                     // cached list.
-                    if (ar[i]["name"].ToString() == "cueChanged")
+                    if (monitoring[i]["name"].ToString() == "cueChanged")
                     {
-                        List<JToken> a = ar[i]["entries"].ToList();
-                        for (int j = 0; j < a.Count; j++)
+                        List<JToken> entries = monitoring[i]["entries"].ToList();
+                        for (int j = 0; j < entries.Count; j++)
                         {
-                            for (int l = 0; l < a[j]["handles"].Count(); l++)
+                            for (int l = 0; l < entries[j]["handles"].Count(); l++)
                             {
                                 // The server is asked which timeline owns the cue. Its handle, as
                                 // a string, is the key into timeline_list.
-                                string ia = client.CueGetTimelineHandle(((long)a[j]["handles"][l])).ToString();
-                                List<long> ca = client.CueGetCuesHandleList(timeline_list[ia]["name"].ToString());
+                                string timelineHandle = client.CueGetTimelineHandle((long)entries[j]["handles"][l]).ToString();
+                                List<long> cueHandles = client.CueGetCuesHandleList(timeline_list[timelineHandle]["name"].ToString());
 
-                                JArray c_ = new JArray();
-                                for (int k = 0; k < ca.Count; k++)
+                                JArray cues = new JArray();
+                                for (int k = 0; k < cueHandles.Count; k++)
                                 {
-                                    JObject POST_0 = client.getCueAttributes(ca[k]);
-                                    POST_0.Add("time", client.getCueTime(ca[k]));
-                                    POST_0.Add("handle", ca[k]);
-                                    c_.Add(POST_0);
+                                    JObject cue = client.getCueAttributes(cueHandles[k]);
+                                    cue.Add("time", client.getCueTime(cueHandles[k]));
+                                    cue.Add("handle", cueHandles[k]);
+                                    cues.Add(cue);
                                 }
                                 // The cached array is replaced in place, so grids refreshed
                                 // afterwards read the new data.
-                                timeline_list[ia]["cue"].Replace(c_);
+                                timeline_list[timelineHandle]["cue"].Replace(cues);
 
-                                if (timeline1.Text == (string)timeline_list[ia]["name"])
+                                if (timeline1.Text == (string)timeline_list[timelineHandle]["name"])
                                 {
-                                    DataGridView a_ = timelineGrid1;
-                                    set_cues(a_, ia);
+                                    set_cues(timelineGrid1, timelineHandle);
                                 }
 
-                                if (timeline2.Text == (string)timeline_list[ia]["name"])
+                                if (timeline2.Text == (string)timeline_list[timelineHandle]["name"])
                                 {
-                                    DataGridView a_ = timelineGrid2;
-                                    set_cues(a_, ia);
+                                    set_cues(timelineGrid2, timelineHandle);
                                 }
 
-                                if (timeline3.Text == (string)timeline_list[ia]["name"])
+                                if (timeline3.Text == (string)timeline_list[timelineHandle]["name"])
                                 {
-                                    DataGridView a_ = timelineGrid3;
-                                    set_cues(a_, ia);
+                                    set_cues(timelineGrid3, timelineHandle);
                                 }
 
                             }
@@ -239,52 +236,49 @@ namespace Pixera_JSON_
                     // Added cues follow the same rebuild, but the grid first gets an extra row.
                     // set_cues only writes into rows that already exist, by index, so it does not
                     // create rows itself.
-                    if (ar[i]["name"].ToString() == "cueAdded")
+                    if (monitoring[i]["name"].ToString() == "cueAdded")
                     {
-                        List<JToken> a = ar[i]["entries"].ToList();
-                        for (int j = 0; j < a.Count; j++)
+                        List<JToken> entries = monitoring[i]["entries"].ToList();
+                        for (int j = 0; j < entries.Count; j++)
                         {
-                            for (int l = 0; l < a[j]["handles"].Count(); l++)
+                            for (int l = 0; l < entries[j]["handles"].Count(); l++)
                             {
-                                string ia = client.CueGetTimelineHandle(((long)a[j]["handles"][l])).ToString();
-                                List<long> ca = client.CueGetCuesHandleList(timeline_list[ia]["name"].ToString());
+                                string timelineHandle = client.CueGetTimelineHandle((long)entries[j]["handles"][l]).ToString();
+                                List<long> cueHandles = client.CueGetCuesHandleList(timeline_list[timelineHandle]["name"].ToString());
 
-                                JArray c_ = new JArray();
-                                for (int k = 0; k < ca.Count; k++)
+                                JArray cues = new JArray();
+                                for (int k = 0; k < cueHandles.Count; k++)
                                 {
-                                    JObject POST_0 = client.getCueAttributes(ca[k]);
-                                    POST_0.Add("time", client.getCueTime(ca[k]));
-                                    POST_0.Add("handle", ca[k]);
-                                    c_.Add(POST_0);
+                                    JObject cue = client.getCueAttributes(cueHandles[k]);
+                                    cue.Add("time", client.getCueTime(cueHandles[k]));
+                                    cue.Add("handle", cueHandles[k]);
+                                    cues.Add(cue);
                                 }
-                                timeline_list[ia]["cue"].Replace(c_);
+                                timeline_list[timelineHandle]["cue"].Replace(cues);
 
-                                if (timeline1.Text == (string)timeline_list[ia]["name"])
+                                if (timeline1.Text == (string)timeline_list[timelineHandle]["name"])
                                 {
-                                    DataGridView a_ = timelineGrid1;
-                                    a_.Rows.Add();
+                                    timelineGrid1.Rows.Add();
 
-                                    set_cues(a_, ia);
+                                    set_cues(timelineGrid1, timelineHandle);
                                     // A full reload follows so the grid is rebuilt from the new
                                     // cue list.
                                     reload.PerformClick();
                                 }
 
-                                if (timeline2.Text == (string)timeline_list[ia]["name"])
+                                if (timeline2.Text == (string)timeline_list[timelineHandle]["name"])
                                 {
-                                    DataGridView a_ = timelineGrid2;
-                                    a_.Rows.Add();
+                                    timelineGrid2.Rows.Add();
 
-                                    set_cues(a_, ia);
+                                    set_cues(timelineGrid2, timelineHandle);
                                     reload.PerformClick();
                                 }
 
-                                if (timeline3.Text == (string)timeline_list[ia]["name"])
+                                if (timeline3.Text == (string)timeline_list[timelineHandle]["name"])
                                 {
-                                    DataGridView a_ = timelineGrid3;
-                                    a_.Rows.Add();
+                                    timelineGrid3.Rows.Add();
 
-                                    set_cues(a_, ia);
+                                    set_cues(timelineGrid3, timelineHandle);
                                     reload.PerformClick();
                                 }
                             }
@@ -293,55 +287,55 @@ namespace Pixera_JSON_
 
                     // A removed cue can no longer be queried for its timeline. The owning timeline
                     // is found by searching the cached cue lists for the handle.
-                    if (ar[i]["name"].ToString() == "cueRemoved")
+                    if (monitoring[i]["name"].ToString() == "cueRemoved")
                     {
-                        List<JToken> a = ar[i]["entries"].ToList();
-                        for (int j = 0; j < a.Count; j++)
+                        List<JToken> entries = monitoring[i]["entries"].ToList();
+                        for (int j = 0; j < entries.Count; j++)
                         {
-                            for (int l = 0; l < a[j]["handles"].Count(); l++)
+                            for (int l = 0; l < entries[j]["handles"].Count(); l++)
                             {
                                 // An empty string means no cached timeline held the handle, and
                                 // the entry is skipped.
-                                string ia = "";
+                                string timelineHandle = "";
                                 for (int k = 0; k < timeline_handle_list.Count; k++)
                                 {
-                                    JArray ti = (JArray)timeline_list[timeline_handle_list[k].ToString()]["cue"];
-                                    for (int m = 0; m < ti.Count; m++)
+                                    JArray cachedCues = (JArray)timeline_list[timeline_handle_list[k].ToString()]["cue"];
+                                    for (int m = 0; m < cachedCues.Count; m++)
                                     {
-                                        if (ti[m]["handle"].ToString() == a[j]["handles"][l].ToString())
+                                        if (cachedCues[m]["handle"].ToString() == entries[j]["handles"][l].ToString())
                                         {
-                                            ia = timeline_handle_list[k].ToString();
+                                            timelineHandle = timeline_handle_list[k].ToString();
                                             // This break only leaves the cue loop. The outer loop
                                             // keeps scanning the remaining timelines.
                                             break;
                                         }
                                     }
                                 }
-                                if (ia != "")
+                                if (timelineHandle != "")
                                 {
-                                    List<long> ca = client.CueGetCuesHandleList(timeline_list[ia]["name"].ToString());
+                                    List<long> cueHandles = client.CueGetCuesHandleList(timeline_list[timelineHandle]["name"].ToString());
 
-                                    JArray c_ = new JArray();
-                                    for (int k = 0; k < ca.Count; k++)
+                                    JArray cues = new JArray();
+                                    for (int k = 0; k < cueHandles.Count; k++)
                                     {
-                                        JObject POST_0 = client.getCueAttributes(ca[k]);
-                                        POST_0.Add("time", client.getCueTime(ca[k]));
-                                        POST_0.Add("handle", ca[k]);
-                                        c_.Add(POST_0);
+                                        JObject cue = client.getCueAttributes(cueHandles[k]);
+                                        cue.Add("time", client.getCueTime(cueHandles[k]));
+                                        cue.Add("handle", cueHandles[k]);
+                                        cues.Add(cue);
                                     }
-                                    timeline_list[ia]["cue"].Replace( c_);
+                                    timeline_list[timelineHandle]["cue"].Replace(cues);
 
-                                    if (timeline1.Text == (string)timeline_list[ia]["name"])
-                                    {
-                                        reload.PerformClick();
-                                    }
-
-                                    if (timeline2.Text == (string)timeline_list[ia]["name"])
+                                    if (timeline1.Text == (string)timeline_list[timelineHandle]["name"])
                                     {
                                         reload.PerformClick();
                                     }
 
-                                    if (timeline3.Text == (string)timeline_list[ia]["name"])
+                                    if (timeline2.Text == (string)timeline_list[timelineHandle]["name"])
+                                    {
+                                        reload.PerformClick();
+                                    }
+
+                                    if (timeline3.Text == (string)timeline_list[timelineHandle]["name"])
                                     {
                                         reload.PerformClick();
                                     }
@@ -353,39 +347,39 @@ namespace Pixera_JSON_
                     // Adding or removing a timeline triggers a reload, which rebuilds the grids.
                     // The selected row of each grid is saved first and restored afterward. With no
                     // selection it falls back to row 0.
-                    if (ar[i]["name"].ToString() == "timelineAdded" || ar[i]["name"].ToString() == "timelineRemoved")
+                    if (monitoring[i]["name"].ToString() == "timelineAdded" || monitoring[i]["name"].ToString() == "timelineRemoved")
                     {
-                        int a_ = 0;
-                        int b_ = 0;
-                        int c_ = 0;
+                        int row1 = 0;
+                        int row2 = 0;
+                        int row3 = 0;
                         if (timelineGrid1.SelectedRows.Count > 0)
                         {
-                            a_ = timelineGrid1.SelectedRows[0].Index;
+                            row1 = timelineGrid1.SelectedRows[0].Index;
                         }
                         if (timelineGrid2.SelectedRows.Count > 0)
                         {
-                            b_ = timelineGrid2.SelectedRows[0].Index;
+                            row2 = timelineGrid2.SelectedRows[0].Index;
                         }
                         if (timelineGrid3.SelectedRows.Count > 0)
                         {
-                            c_ = timelineGrid3.SelectedRows[0].Index;
+                            row3 = timelineGrid3.SelectedRows[0].Index;
                         }
                         reload.PerformClick();
 
                         // Restoring is skipped for empty grids, since indexing Rows would throw.
                         if (timelineGrid1.RowCount > 0) { 
                             timelineGrid1.ClearSelection();
-                            timelineGrid1.Rows[a_].Selected = true;
+                            timelineGrid1.Rows[row1].Selected = true;
                         }
                         if (timelineGrid2.RowCount > 0)
                         {
                             timelineGrid2.ClearSelection();
-                            timelineGrid2.Rows[b_].Selected = true;
+                            timelineGrid2.Rows[row2].Selected = true;
                         }
                         if (timelineGrid3.RowCount > 0)
                         {
                             timelineGrid3.ClearSelection();
-                            timelineGrid3.Rows[c_].Selected = true;
+                            timelineGrid3.Rows[row3].Selected = true;
                         }
 
                     }
@@ -485,13 +479,13 @@ namespace Pixera_JSON_
                 // during that retry are swallowed.
                 try
                 {
-                    Control[] ca = Controls.Find("timeline" + dgw.Tag.ToString(), true);
-                    if (ca.Length > 0)
+                    Control[] found = Controls.Find("timeline" + dgw.Tag.ToString(), true);
+                    if (found.Length > 0)
                     {
-                        var comb = (ComboBox)ca[0];
-                        if (comb != null)
+                        var timelineBox = (ComboBox)found[0];
+                        if (timelineBox != null)
                         {
-                            comboBox1_SelectedIndexChanged(comb, null);
+                            comboBox1_SelectedIndexChanged(timelineBox, null);
                         }
                     }
 
@@ -595,20 +589,20 @@ namespace Pixera_JSON_
         {
             // The slider and its numeric box are paired through Tag. The box is found as
             // "numericUpDown" + Tag + "1" inside "panel" + Tag.
-            TrackBar trackBar1 = sender as TrackBar;
-            NumericUpDown numericUpDown11 = (NumericUpDown)((Panel)this.Controls["panel" + trackBar1.Tag]).Controls["numericUpDown" + trackBar1.Tag + "1"];
-            numericUpDown11.Value = trackBar1.Value;
+            TrackBar trackBar = sender as TrackBar;
+            NumericUpDown numericUpDown = (NumericUpDown)this.Controls["panel" + trackBar.Tag].Controls["numericUpDown" + trackBar.Tag + "1"];
+            numericUpDown.Value = trackBar.Value;
 
         }
 
         private void numericUpDown11_ValueChanged(object sender, EventArgs e)
         {
            
-            NumericUpDown numericUpDown11 = sender as NumericUpDown;
+            NumericUpDown numericUpDown = sender as NumericUpDown;
             // Each control sets the other. The exchange stops because assigning an unchanged value
             // raises no further change event.
-            TrackBar trackBar1 = (TrackBar)((Panel)this.Controls["panel" + numericUpDown11.Tag]).Controls["trackBar" + numericUpDown11.Tag];
-            trackBar1.Value = Convert.ToInt16(numericUpDown11.Value);
+            TrackBar trackBar = (TrackBar)this.Controls["panel" + numericUpDown.Tag].Controls["trackBar" + numericUpDown.Tag];
+            trackBar.Value = Convert.ToInt16(numericUpDown.Value);
         }
         private void Form_MouseWheel(object sender, MouseEventArgs e)
         {

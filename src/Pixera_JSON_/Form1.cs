@@ -154,7 +154,7 @@ namespace Pixera_JSON_
         private void onTimeline(object button, Action<PixeraClient, string> call)
         {
             string tag = ((Button)button).Tag.ToString();
-            string timeline = ((ComboBox)((Panel)this.Controls["panel" + tag]).Controls["timeline" + tag]).Text;
+            string timeline = ((ComboBox)this.Controls["panel" + tag].Controls["timeline" + tag]).Text;
             call(client, timeline);
             if (backupCheckbox.Checked)
                 call(clientBackup, timeline);
@@ -173,7 +173,7 @@ namespace Pixera_JSON_
         private void jump_Click(object sender, EventArgs e)
         {
             string tag = ((Button)sender).Tag.ToString();
-            DataGridView dgw = (DataGridView)((Panel)this.Controls["panel" + tag]).Controls["timelineGrid" + tag];
+            DataGridView dgw = (DataGridView)this.Controls["panel" + tag].Controls["timelineGrid" + tag];
             if (dgw.SelectedRows.Count == 0) { return; }
             int cue = dgw.SelectedRows[0].Index;
             onTimeline(sender, (c, t) => c.TimelineGotoCueByIndex(t, cue));
@@ -418,11 +418,11 @@ namespace Pixera_JSON_
             // The combo is the grid's editing control, which knows its grid (its parent is the
             // grid's editing panel on one runtime and the grid itself on another).
             DataGridView dgw = ((DataGridViewComboBoxEditingControl)cb).EditingControlDataGridView;
-            ComboBox timelinel = (ComboBox)dgw.Parent.Controls["timeline" + dgw.Tag.ToString()];
+            ComboBox timelineBox = (ComboBox)dgw.Parent.Controls["timeline" + dgw.Tag.ToString()];
 
             // Cue rows are matched to timeline_list by position. The grid's row order must match
             // the order CueGetCuesHandleList returned when the list was built.
-            string handle = (timeline_handle_list[timelinel.SelectedIndex]).ToString();
+            string handle = timeline_handle_list[timelineBox.SelectedIndex].ToString();
             int cueRow = dgw.SelectedRows[0].Index;
 
             // The combo's first item is sent as operation 1 (Play). Combo index n always maps to
@@ -461,9 +461,9 @@ namespace Pixera_JSON_
                         // The cell is updated before the server calls, so the grid shows the new
                         // name even if a call throws.
                         dgw.Rows[myHitTest.RowIndex].Cells[myHitTest.ColumnIndex].Value = box_change_name.Text;
-                        ComboBox timelinel = (ComboBox)dgw.Parent.Controls["timeline" + dgw.Tag.ToString()];
+                        ComboBox timelineBox = (ComboBox)dgw.Parent.Controls["timeline" + dgw.Tag.ToString()];
 
-                        string handle = (timeline_handle_list[timelinel.SelectedIndex]).ToString();
+                        string handle = timeline_handle_list[timelineBox.SelectedIndex].ToString();
                         int cueRow = dgw.SelectedRows[0].Index;
 
                         this.client.setCueName((long)(timeline_list[handle]["cue"][cueRow]["handle"]), box_change_name.Text);
@@ -481,9 +481,9 @@ namespace Pixera_JSON_
                     if (dgw != null)
                     {
                         dgw.Rows[myHitTest.RowIndex].Cells[myHitTest.ColumnIndex].Value = box_change_jump.Text;
-                        ComboBox timelinel = (ComboBox)dgw.Parent.Controls["timeline" + dgw.Tag.ToString()];
+                        ComboBox timelineBox = (ComboBox)dgw.Parent.Controls["timeline" + dgw.Tag.ToString()];
 
-                        string handle = (timeline_handle_list[timelinel.SelectedIndex]).ToString();
+                        string handle = timeline_handle_list[timelineBox.SelectedIndex].ToString();
 
                         string[] textInput = box_change_jump.Text.Split(':');
                         // Exactly four colon-separated parts are read as
@@ -753,8 +753,8 @@ namespace Pixera_JSON_
             // The bar's Tag selects "panel"+Tag on the form and "timeline"+Tag inside it. Bar
             // values 0-100 are sent as opacity 0.0-1.0, and nothing is sent before a client
             // exists.
-            ComboBox cbB = (ComboBox)((Panel)this.Controls["panel" + tb.Tag]).Controls["timeline" + tb.Tag];
-            if (client != null) client.TimelineSetOpacity(cbB.Text, tb.Value / 100.0);
+            ComboBox timelineBox = (ComboBox)this.Controls["panel" + tb.Tag].Controls["timeline" + tb.Tag];
+            if (client != null) client.TimelineSetOpacity(timelineBox.Text, tb.Value / 100.0);
         }
 
         private void opacity1full_Click(object sender, EventArgs e)
