@@ -363,7 +363,7 @@ namespace DalraNia
         /// </summary>
         public List<string> getFileNamesWithFolderNamePath(string namePath)
         {
-            Pixera.Resources.folder_handle = new global::DalraNia.Pixera.Resources(client).getResourceFolderWithNamePath(namePath);
+            Pixera.Resources.folder_handle = new Pixera.Resources(client).getResourceFolderWithNamePath(namePath);
             var resources = new Pixera.Resources.ResourceFolder(client).getResources();
             var fileNames = new List<string>();
             for (int i = 0; i < resources.Count; i++)
@@ -390,7 +390,7 @@ namespace DalraNia
         /// </summary>
         public void setTextByFolderAndID(string folderPath, int ID, string text)
         {
-            Pixera.Resources.folder_handle = new global::DalraNia.Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
+            Pixera.Resources.folder_handle = new Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
             var resources = new Pixera.Resources.ResourceFolder(client).getResources();
             Pixera.Resources.handle = resources[ID];
             new Pixera.Resources.Resource(client).setText(text);
@@ -414,7 +414,7 @@ namespace DalraNia
                 if (i == (Pathparts.Length - 2)) { folderPath += Pathparts[i]; }
                 else { folderPath += Pathparts[i] + "/"; }
             }
-            Pixera.Resources.folder_handle = new global::DalraNia.Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
+            Pixera.Resources.folder_handle = new Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
             var resources = new Pixera.Resources.ResourceFolder(client).getResources();
 
             foreach (var resource in resources)
@@ -439,7 +439,7 @@ namespace DalraNia
                 if (i == (Pathparts.Length - 2)) { folderPath += Pathparts[i]; }
                 else { folderPath += Pathparts[i] + "/"; }
             }
-            Pixera.Resources.folder_handle = new global::DalraNia.Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
+            Pixera.Resources.folder_handle = new Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
             var resources = new Pixera.Resources.ResourceFolder(client).getResources();
 
             foreach (var resource in resources)
@@ -467,7 +467,7 @@ namespace DalraNia
                 if (i == (Pathparts.Length - 2)) { folderPath += Pathparts[i]; }
                 else { folderPath += Pathparts[i] + "/"; }
             }
-            Pixera.Resources.folder_handle = new global::DalraNia.Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
+            Pixera.Resources.folder_handle = new Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
             var resources = new Pixera.Resources.ResourceFolder(client).getResources();
 
             foreach (var resource in resources)
@@ -476,7 +476,7 @@ namespace DalraNia
 
                 if (Pathparts[Pathparts.Length - 1] == new Pixera.Resources.Resource(client).getName(resource))
                 {
-                    return new global::DalraNia.Pixera.Resources.Resource(client).getFontName(resource);
+                    return new Pixera.Resources.Resource(client).getFontName(resource);
                 }
             }
             return "";
@@ -491,7 +491,7 @@ namespace DalraNia
                 if (i == (Pathparts.Length - 2)) { folderPath += Pathparts[i]; }
                 else { folderPath += Pathparts[i] + "/"; }
             }
-            Pixera.Resources.folder_handle = new global::DalraNia.Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
+            Pixera.Resources.folder_handle = new Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
             var resources = new Pixera.Resources.ResourceFolder(client).getResources();
 
             foreach (var resource in resources)
@@ -516,7 +516,7 @@ namespace DalraNia
                 if (i == (Pathparts.Length - 2)) { folderPath += Pathparts[i]; }
                 else { folderPath += Pathparts[i] + "/"; }
             }
-            Pixera.Resources.folder_handle = new global::DalraNia.Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
+            Pixera.Resources.folder_handle = new Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
             var resources = new Pixera.Resources.ResourceFolder(client).getResources();
 
             foreach (var resource in resources)
@@ -545,7 +545,7 @@ namespace DalraNia
                 if (i == (Pathparts.Length - 2)) { folderPath += Pathparts[i]; }
                 else { folderPath += Pathparts[i] + "/"; }
             }
-            Pixera.Resources.folder_handle = new global::DalraNia.Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
+            Pixera.Resources.folder_handle = new Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
             var resources = new Pixera.Resources.ResourceFolder(client).getResources();
 
             foreach (var resource in resources)
@@ -569,7 +569,7 @@ namespace DalraNia
                 if (i == (Pathparts.Length - 2)) { folderPath += Pathparts[i]; }
                 else { folderPath += Pathparts[i] + "/"; }
             }
-            Pixera.Resources.folder_handle = new global::DalraNia.Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
+            Pixera.Resources.folder_handle = new Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
             var resources = new Pixera.Resources.ResourceFolder(client).getResources();
 
             foreach (var resource in resources)
@@ -594,7 +594,7 @@ namespace DalraNia
                 if (i == (Pathparts.Length - 2)) { folderPath += Pathparts[i]; }
                 else { folderPath += Pathparts[i] + "/"; }
             }
-            Pixera.Resources.folder_handle = new global::DalraNia.Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
+            Pixera.Resources.folder_handle = new Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
             var resources = new Pixera.Resources.ResourceFolder(client).getResources();
 
             foreach (var resource in resources)
@@ -618,7 +618,7 @@ namespace DalraNia
                 if (i == (Pathparts.Length - 2)) { folderPath += Pathparts[i]; }
                 else { folderPath += Pathparts[i] + "/"; }
             }
-            Pixera.Resources.folder_handle = new global::DalraNia.Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
+            Pixera.Resources.folder_handle = new Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
             var resources = new Pixera.Resources.ResourceFolder(client).getResources();
 
             foreach (var resource in resources)
@@ -646,7 +646,7 @@ namespace DalraNia
                 if (i == (Pathparts.Length - 2)) { folderPath += Pathparts[i]; }
                 else { folderPath += Pathparts[i] + "/"; }
             }
-            Pixera.Resources.folder_handle = new global::DalraNia.Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
+            Pixera.Resources.folder_handle = new Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
             var resources = new Pixera.Resources.ResourceFolder(client).getResources();
 
             foreach (var resource in resources)
@@ -674,7 +674,7 @@ namespace DalraNia
                 if (i == (Pathparts.Length - 2)) { folderPath += Pathparts[i]; }
                 else { folderPath += Pathparts[i] + "/"; }
             }
-            Pixera.Resources.folder_handle = new global::DalraNia.Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
+            Pixera.Resources.folder_handle = new Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
             var resources = new Pixera.Resources.ResourceFolder(client).getResources();
 
             foreach (var resource in resources)
@@ -695,7 +695,7 @@ namespace DalraNia
         /// </summary>
         public string getTextByFolderAndID(string folderPath, int ID)
         {
-            Pixera.Resources.folder_handle = new global::DalraNia.Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
+            Pixera.Resources.folder_handle = new Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
             var resources = new Pixera.Resources.ResourceFolder(client).getResources();
             Pixera.Resources.handle = resources[ID];
             return new Pixera.Resources.Resource(client).getText();
@@ -703,7 +703,7 @@ namespace DalraNia
 
         public long addResourceToFolder(string folderPath, string file)
         {
-            Pixera.Resources.folder_handle = new global::DalraNia.Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
+            Pixera.Resources.folder_handle = new Pixera.Resources(client).getResourceFolderWithNamePath(folderPath);
             return new Pixera.Resources.ResourceFolder(client).addResource(file);
         }
 
@@ -824,8 +824,7 @@ namespace DalraNia
 
         public List<string> TimelineGetTimelineNamen()
         {
-            List<long> timelines = new List<long>();
-            timelines = new Pixera.Timelines(client).getTimelines();
+            List<long> timelines = new Pixera.Timelines(client).getTimelines();
             List<string> TimelinesNamen = new List<string>();
             for (int i = 0; i < timelines.Count; i++)
             {
@@ -904,8 +903,8 @@ namespace DalraNia
             List<long> LayerHandles = new Pixera.Timelines.Timeline(client).getLayers(TimelineHandle);
             for (int i = 0; i < LayerHandles.Count; i++)
             {
-                long RessourceHandle = new Pixera.Timelines.Layer(client).getAssignedResource(LayerHandles[i]);
-                medias.Add(new Pixera.Resources.Resource(client).getName(RessourceHandle));
+                long resourceHandle = new Pixera.Timelines.Layer(client).getAssignedResource(LayerHandles[i]);
+                medias.Add(new Pixera.Resources.Resource(client).getName(resourceHandle));
             }
             return medias;
         }
@@ -1014,8 +1013,7 @@ namespace DalraNia
             {
                 if (PathLayer.Split('.')[1] == new Pixera.Timelines.Layer(client).getName(handleLayer))
                 {
-                    var x = new Pixera.Timelines.Layer(client).getOpacity(handleLayer);
-                    return x;
+                    return new Pixera.Timelines.Layer(client).getOpacity(handleLayer);
                 }
             }
             return double.MinValue;
@@ -1298,8 +1296,7 @@ namespace DalraNia
 
         public string ResourceGetResourceInstancePath(long handle)
         {
-            long resourceHandle = handle;
-            return new Pixera.Resources.Resource(client).getInstancePath(resourceHandle);
+            return new Pixera.Resources.Resource(client).getInstancePath(handle);
         }
 
         public void muteLayer(long handle)
@@ -1389,8 +1386,7 @@ namespace DalraNia
         public List<string> CueGetCuesNameList(string TimelineName)
         {
             Pixera.Timelines.handle = new Pixera.Timelines(client).getTimelineFromName(TimelineName);
-            List<long> cues = new List<long>();
-            cues = new Pixera.Timelines.Timeline(client).getCues();
+            List<long> cues = new Pixera.Timelines.Timeline(client).getCues();
             List<string> cuesName = new List<string>();
             for (int i = 0; i < cues.Count; i++)
             {
@@ -1406,12 +1402,9 @@ namespace DalraNia
         /// </summary>
         public CueGetCuesTimeListResult CueGetCuesTimeList(string TimelineName)
         {
-            CueGetCuesTimeListResult time;
-            time = new CueGetCuesTimeListResult();
+            CueGetCuesTimeListResult time = new CueGetCuesTimeListResult();
             Pixera.Timelines.handle = new Pixera.Timelines(client).getTimelineFromName(TimelineName);
-            List<long> cues = new List<long>();
-            cues = new Pixera.Timelines.Timeline(client).getCues();
-            List<string> cuestime = new List<string>();
+            List<long> cues = new Pixera.Timelines.Timeline(client).getCues();
             int fps = System.Convert.ToInt16(new Pixera.Timelines.Timeline(client).getFps());
             time.timecode = new List<string>();
             time.frame = new List<double>();
@@ -1475,8 +1468,7 @@ namespace DalraNia
         public List<string> CueGetCuesOperationList(string TimelineName)
         {
             Pixera.Timelines.handle = new Pixera.Timelines(client).getTimelineFromName(TimelineName);
-            List<long> cues = new List<long>();
-            cues = new Pixera.Timelines.Timeline(client).getCues();
+            List<long> cues = new Pixera.Timelines.Timeline(client).getCues();
             List<string> operations = new List<string>();
             for (int i = 0; i < cues.Count; i++)
             {
@@ -1504,8 +1496,7 @@ namespace DalraNia
         public List<string> CueGetCuesJumpTargetList(string TimelineName)
         {
             Pixera.Timelines.handle = new Pixera.Timelines(client).getTimelineFromName(TimelineName);
-            List<long> cues = new List<long>();
-            cues = new Pixera.Timelines.Timeline(client).getCues();
+            List<long> cues = new Pixera.Timelines.Timeline(client).getCues();
             List<string> operations = new List<string>();
             for (int i = 0; i < cues.Count; i++)
             {
@@ -1738,20 +1729,20 @@ namespace DalraNia
             /// </summary>
             public string getName(int index)
             {
-                global::DalraNia.Pixera.Resources.handle = global::DalraNia.Pixera.Resources.folder_handle;
-                return new global::DalraNia.Pixera.Resources.Resource(client).getName();
+                Pixera.Resources.handle = Pixera.Resources.folder_handle;
+                return new Pixera.Resources.Resource(client).getName();
             }
 
             public List<long> getResources()
             {
-                global::DalraNia.Pixera.Resources.handle = global::DalraNia.Pixera.Resources.folder_handle;
-                return new global::DalraNia.Pixera.Resources.ResourceFolder(client).getResources();
+                Pixera.Resources.handle = Pixera.Resources.folder_handle;
+                return new Pixera.Resources.ResourceFolder(client).getResources();
             }
 
             public long getResourceAtIndex(int index)
             {
-                global::DalraNia.Pixera.Resources.handle = global::DalraNia.Pixera.Resources.folder_handle;
-                return new global::DalraNia.Pixera.Resources.ResourceFolder(client).getResourceAtIndex(index);
+                Pixera.Resources.handle = Pixera.Resources.folder_handle;
+                return new Pixera.Resources.ResourceFolder(client).getResourceAtIndex(index);
             }
 
             /// <summary>

@@ -140,7 +140,7 @@ namespace DalraNia.Pixera
             /// <summary>
             /// Sends the parameter under the key "instancePath", as Resource's version does.
             /// </summary>
-            public long getHandleFromInstancePath(string pathinstancePath)
+            public long getHandleFromInstancePath(string instancePath)
             {
                 /*
                     Get handle from instancepath
@@ -148,7 +148,7 @@ namespace DalraNia.Pixera
                 ByteUtil data = new ByteUtil();
                 data.writeID(10);
                 data.writeMethode("Pixera.Projectors.Projector." + MethodBase.GetCurrentMethod().Name);
-                data.writeParamsString("instancePath", pathinstancePath);
+                data.writeParamsString("instancePath", instancePath);
                 data.endparams();
 
                 data = c.Send(data);

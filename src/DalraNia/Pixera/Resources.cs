@@ -213,7 +213,7 @@ namespace DalraNia.Pixera
                 return data.readLong();
             }
 
-            new public long getHandleFromInstancePath(string pathinstancePath)
+            new public long getHandleFromInstancePath(string instancePath)
             {
                 /*
                     Get handle from instancepath
@@ -221,7 +221,7 @@ namespace DalraNia.Pixera
                 ByteUtil data = new ByteUtil();
                 data.writeID(10);
                 data.writeMethode("Pixera.Resources.ResourceFolder." + MethodBase.GetCurrentMethod().Name);
-                data.writeParamsString("instancePath", pathinstancePath);
+                data.writeParamsString("instancePath", instancePath);
                 data.endparams();
 
                 data = c.Send(data);

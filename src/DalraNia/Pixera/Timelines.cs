@@ -409,12 +409,12 @@ namespace DalraNia.Pixera
             /// Takes no handle. The server resolves the path string to a handle. The key is
             /// "instancePath", as in the other getHandleFromInstancePath calls.
             /// </summary>
-            public long getHandleFromInstancePath(string pathinstancePath)
+            public long getHandleFromInstancePath(string instancePath)
             {
                 Helper.ByteUtil msg = new Helper.ByteUtil();
                 msg.writeID((int)cmd.Modules.GetModule);
                 msg.writeMethode("Pixera.Timelines.Timeline." + System.Reflection.MethodBase.GetCurrentMethod().Name);
-                msg.writeParamsString("instancePath", pathinstancePath);
+                msg.writeParamsString("instancePath", instancePath);
                 msg.endparams();
                 msg = c.Send(msg);
                 return msg.readLong();
@@ -1567,12 +1567,12 @@ namespace DalraNia.Pixera
                 return msg.readBool();
             }
 
-            public long getHandleFromInstancePath(string pathinstancePath)
+            public long getHandleFromInstancePath(string instancePath)
             {
                 Helper.ByteUtil msg = new Helper.ByteUtil();
                 msg.writeID((int)cmd.Modules.GetModule);
                 msg.writeMethode("Pixera.Timelines.Cue." + System.Reflection.MethodBase.GetCurrentMethod().Name);
-                msg.writeParamsString("instancePath", pathinstancePath);
+                msg.writeParamsString("instancePath", instancePath);
                 msg.endparams();
                 msg = c.Send(msg);
                 return msg.readLong();

@@ -49,8 +49,7 @@ namespace DalraNia.client
                 // little-endian Int32.
                 byte[] paket = new byte[] { 0x70, 0x78, 0x72, 0x31, length[0], length[1], length[2], length[3] };
 
-                NetworkStream n_stream;
-                n_stream = client.GetStream();
+                NetworkStream n_stream = client.GetStream();
 
                 byte[] buf = new byte[8 + System.Text.Encoding.UTF8.GetBytes(data.send_json.ToString()).Length];
                 paket.CopyTo(buf, 0);
@@ -82,16 +81,10 @@ namespace DalraNia.client
                 // start is treated as a failed call.
                 if (bufIn[0] == paket[0] && bufIn[1] == paket[1] && bufIn[2] == paket[2] && bufIn[3] == paket[3])
                 {
-                    byte[] temp = new byte[4];
-                    temp[0] = bufIn[4];
-                    temp[1] = bufIn[5];
-                    temp[2] = bufIn[6];
-                    temp[3] = bufIn[7];
-
                     // BitConverter uses the machine's byte order. The field is parsed as
                     // little-endian only on little-endian hosts, which mirrors how INT2LE writes
                     // it.
-                    long length2 = BitConverter.ToInt32(temp, 0);
+                    long replyLength = BitConverter.ToInt32(bufIn, 4);
 
 
 
@@ -100,9 +93,9 @@ namespace DalraNia.client
                     // Replies below 65539 bytes are read in chunks until the declared length is
                     // filled. The loop stops early if the stream ends, leaving the rest of the
                     // buffer zeroed.
-                    if (length2 < 65539)
+                    if (replyLength < 65539)
                     {
-                        tBuff = new byte[length2];
+                        tBuff = new byte[replyLength];
                         int read = 0;
                         while (read < tBuff.Length)
                         {
@@ -119,8 +112,8 @@ namespace DalraNia.client
                     {
                         // Larger replies are read one byte per Read call. Each call's returned
                         // count is not checked.
-                        tBuff = new byte[length2];
-                        for (var q = 0; q < length2; q++)
+                        tBuff = new byte[replyLength];
+                        for (var q = 0; q < replyLength; q++)
                         {
                             n_stream.Read(tBuff, q, 1);
                         }
@@ -149,8 +142,7 @@ namespace DalraNia.client
         public ByteUtil SendDL(ByteUtil data)
         {
 
-            NetworkStream n_stream;
-            n_stream = client.GetStream();
+            NetworkStream n_stream = client.GetStream();
             // The extra 4 bytes hold the four ASCII characters of the "0xPX" terminator.
             byte[] buf = new byte[System.Text.Encoding.UTF8.GetBytes(data.send_json.ToString()).Length + 4];
 
