@@ -56,12 +56,12 @@ namespace Pixera
             // Every request is logged, and each frame byte is also logged as a comma-separated
             // number.
             Console.WriteLine("Request: " + data.send_json.ToString());
-            string test = "Hallo,";
+            string frameLog = "Hallo,";
             for (int i = 0; i < raw_data.Length; i++)
             {
-                test = test + raw_data[i].ToString() + ",";
+                frameLog = frameLog + raw_data[i].ToString() + ",";
             }
-            Console.WriteLine(test);
+            Console.WriteLine(frameLog);
 
             stream.Write(raw_data, 0, raw_data.Length);
             stream.Flush();

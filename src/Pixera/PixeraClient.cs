@@ -214,9 +214,9 @@ namespace Pixera
         /// </summary>
         public getScreensResult ScreenGetScreens()
         {
-            getScreensResult tmp = new getScreensResult { };
+            getScreensResult screens = new getScreensResult();
             Screen.getScreens();
-            return tmp;
+            return screens;
         }
 
         public List<string> getScreenNames()
@@ -278,9 +278,9 @@ namespace Pixera
         /// </summary>
         public getProjectorsResult getProjectors()
         {
-            getProjectorsResult tmp = new getProjectorsResult { };
+            getProjectorsResult projectors = new getProjectorsResult();
             Projectors.getProjectors();
-            return tmp;
+            return projectors;
         }
 
         #endregion
@@ -292,9 +292,9 @@ namespace Pixera
         /// </summary>
         public getResourcesResult getResources()
         {
-            getResourcesResult tmp = new getResourcesResult { };
+            getResourcesResult resources = new getResourcesResult();
             Resources.getResources();
-            return tmp;
+            return resources;
         }
 
         /// <summary>
@@ -303,9 +303,9 @@ namespace Pixera
         /// </summary>
         public getResourceFolderWithNamePathResult getResourceFolderWithNamePath(string namePath)
         {
-            getResourceFolderWithNamePathResult tmp = new getResourceFolderWithNamePathResult { };
+            getResourceFolderWithNamePathResult resourceFolder = new getResourceFolderWithNamePathResult();
             Resources.getResourceFolderWithNamePath(namePath);
-            return tmp;
+            return resourceFolder;
         }
 
         public List<string> getFileNamesWithFolderNamePath(string namePath)
@@ -409,12 +409,12 @@ namespace Pixera
 
             public TimelineAttributes getAttributes()
             {
-                TimelineAttributes tmp = new TimelineAttributes { };
+                TimelineAttributes attributes = new TimelineAttributes();
                 Timelines.handle = handle_list[0];
-                tmp.name = Timelines.Timeline.getName();
+                attributes.name = Timelines.Timeline.getName();
                 // The frame rate is rounded to a whole number through Int16, so 29.97 becomes 30.
-                tmp.fps = Convert.ToInt16(Timelines.Timeline.getFps());
-                return tmp;
+                attributes.fps = Convert.ToInt16(Timelines.Timeline.getFps());
+                return attributes;
             }
         }
 
@@ -456,58 +456,58 @@ namespace Pixera
             double TotalFrames = Timelines.Timeline.getCurrentTime();
 
             int FPS = Convert.ToInt16(Timelines.Timeline.getFps());
-            TimelineGetCurrentTimeByNameResult tmp = new TimelineGetCurrentTimeByNameResult { };
+            TimelineGetCurrentTimeByNameResult time = new TimelineGetCurrentTimeByNameResult();
 
-            tmp.total_frames = TotalFrames;
+            time.total_frames = TotalFrames;
             // Splits a frame count into hours, minutes, seconds and frames, e.g. 1555 at 25 fps
             // gives 00:01:02:05. Convert.ToInt16 throws once a field exceeds 32767, and a zero
             // rate makes every division infinite.
-            tmp.hours = Convert.ToInt16(Math.Floor(TotalFrames / (60 * 60 * FPS)));
-            tmp.minutes = Convert.ToInt16(Math.Floor(TotalFrames / (60 * FPS) - (tmp.hours * 60)));
+            time.hours = Convert.ToInt16(Math.Floor(TotalFrames / (60 * 60 * FPS)));
+            time.minutes = Convert.ToInt16(Math.Floor(TotalFrames / (60 * FPS) - (time.hours * 60)));
             Console.WriteLine(TotalFrames);
 
-            tmp.seconds = Convert.ToInt16(Math.Floor(TotalFrames / FPS - (tmp.hours * 60 * 60 + tmp.minutes * 60)));
-            tmp.frames = Convert.ToInt16(Math.Floor(TotalFrames - ((tmp.hours * 60 * 60 * FPS) + (tmp.minutes * 60 * FPS) + (tmp.seconds * FPS))));
+            time.seconds = Convert.ToInt16(Math.Floor(TotalFrames / FPS - (time.hours * 60 * 60 + time.minutes * 60)));
+            time.frames = Convert.ToInt16(Math.Floor(TotalFrames - ((time.hours * 60 * 60 * FPS) + (time.minutes * 60 * FPS) + (time.seconds * FPS))));
 
             // Each field is padded to at least two digits; values of 100 or more are printed in
             // full.
-            if (tmp.hours < 10)
+            if (time.hours < 10)
             {
-                tmp.totalTime = "0" + tmp.hours.ToString() + ":";
+                time.totalTime = "0" + time.hours.ToString() + ":";
             }
             else
             {
-                tmp.totalTime = tmp.hours.ToString() + ":";
+                time.totalTime = time.hours.ToString() + ":";
             }
 
-            if (tmp.minutes < 10)
+            if (time.minutes < 10)
             {
-                tmp.totalTime += "0" + tmp.minutes.ToString() + ":";
+                time.totalTime += "0" + time.minutes.ToString() + ":";
             }
             else
             {
-                tmp.totalTime += tmp.minutes.ToString() + ":";
+                time.totalTime += time.minutes.ToString() + ":";
             }
 
-            if (tmp.seconds < 10)
+            if (time.seconds < 10)
             {
-                tmp.totalTime += "0" + tmp.seconds.ToString() + ":";
+                time.totalTime += "0" + time.seconds.ToString() + ":";
             }
             else
             {
-                tmp.totalTime += tmp.seconds.ToString() + ":";
+                time.totalTime += time.seconds.ToString() + ":";
             }
 
-            if (tmp.frames < 10)
+            if (time.frames < 10)
             {
-                tmp.totalTime += "0" + tmp.frames.ToString();
+                time.totalTime += "0" + time.frames.ToString();
             }
             else
             {
-                tmp.totalTime += tmp.frames.ToString();
+                time.totalTime += time.frames.ToString();
             }
 
-            return tmp;
+            return time;
         }
 
         public void TimelineSetTransportModeByName(string TimelineName, int TransportMode)
@@ -548,8 +548,7 @@ namespace Pixera
 
         public List<string> TimelineGetTimelineNamen()
         {
-            List<long> Timelinehandle_List = new List<long>();
-            Timelinehandle_List = Timelines.getTimelines();
+            List<long> Timelinehandle_List = Timelines.getTimelines();
             List<string> name_List = new List<string>();
             for (int i = 0; i < Timelinehandle_List.Count; i++)
             {
@@ -643,23 +642,17 @@ namespace Pixera
         /// </summary>
         public long LayerGetNodeHandleByName(string TimelineName, int LayerIndex, String NodeName)
         {
-            long node = 0;
-
             Timelines.handle = Timelines.getTimelineFromName(TimelineName);
             Timelines.handle = Timelines.Timeline.getLayerAtIndex(LayerIndex);
-            node = Timelines.Layer.getNodeWithName(NodeName);
-            return node;
+            return Timelines.Layer.getNodeWithName(NodeName);
         }
 
         public long LayerGetParamHandleByName(string TimelineName, int LayerIndex, String NodeName, String Parameter)
         {
-            long param = 0;
-
             Timelines.handle = Timelines.getTimelineFromName(TimelineName);
             Timelines.handle = Timelines.Timeline.getLayerAtIndex(LayerIndex);
             Timelines.handle = Timelines.Layer.getNodeWithName(NodeName);
-            param = Timelines.Node.getParamWithName(Parameter);
-            return param;
+            return Timelines.Node.getParamWithName(Parameter);
         }
 
         public List<long> CueGetCuesHandleList(string TimelineName)
@@ -746,12 +739,11 @@ namespace Pixera
         public List<string> CueGetCuesNameList(string TimelineName)
         {
             Timelines.handle = Timelines.getTimelineFromName(TimelineName);
-            List<long> Tmp = new List<long>();
-            Tmp = Timelines.Timeline.getCues();
+            List<long> cueHandles = Timelines.Timeline.getCues();
             List<string> name_List = new List<string>();
-            for (int i = 0; i < Tmp.Count; i++)
+            for (int i = 0; i < cueHandles.Count; i++)
             {
-                Timelines.handle = Tmp[i];
+                Timelines.handle = cueHandles[i];
                 name_List.Add(Timelines.Cue.getName());
             }
             return name_List;
@@ -765,16 +757,14 @@ namespace Pixera
 
         public CueGetCuesTimeListResult CueGetCuesTimeList(string TimelineName)
         {
-            CueGetCuesTimeListResult tmp = new CueGetCuesTimeListResult { };
+            CueGetCuesTimeListResult time = new CueGetCuesTimeListResult();
             Timelines.handle = Timelines.getTimelineFromName(TimelineName);
-            List<long> CueHandle_List = new List<long>();
-            CueHandle_List = Timelines.Timeline.getCues();
-            List<string> name_List = new List<string>();
+            List<long> CueHandle_List = Timelines.Timeline.getCues();
             // The rate is read while the handle still names the timeline, before the loop switches
             // it to each cue.
             int FPS = Convert.ToInt16(Timelines.Timeline.getFps());
-            tmp.timecode = new List<string>();
-            tmp.frame = new List<double>();
+            time.timecode = new List<string>();
+            time.frame = new List<double>();
             for (int i = 0; i < CueHandle_List.Count; i++)
             {
                 Timelines.handle = CueHandle_List[i];
@@ -786,46 +776,46 @@ namespace Pixera
                 int seconds = Convert.ToInt16(Math.Floor(TotalFrames / FPS - (hours * 60 * 60 + minutes * 60)));
                 int frames = Convert.ToInt16(Math.Floor(TotalFrames - ((hours * 60 * 60 * FPS) + (minutes * 60 * FPS) + (seconds * FPS))));
 
-                string name = "";
+                string timecode = "";
                 if (hours < 10)
                 {
-                    name = "0" + hours.ToString() + ":";
+                    timecode = "0" + hours.ToString() + ":";
                 }
                 else
                 {
-                    name = hours.ToString() + ":";
+                    timecode = hours.ToString() + ":";
                 }
 
                 if (minutes < 10)
                 {
-                    name += "0" + minutes.ToString() + ":";
+                    timecode += "0" + minutes.ToString() + ":";
                 }
                 else
                 {
-                    name += minutes.ToString() + ":";
+                    timecode += minutes.ToString() + ":";
                 }
 
                 if (seconds < 10)
                 {
-                    name += "0" + seconds.ToString() + ":";
+                    timecode += "0" + seconds.ToString() + ":";
                 }
                 else
                 {
-                    name += seconds.ToString() + ":";
+                    timecode += seconds.ToString() + ":";
                 }
 
                 if (frames < 10)
                 {
-                    name += "0" + frames.ToString();
+                    timecode += "0" + frames.ToString();
                 }
                 else
                 {
-                    name += frames.ToString();
+                    timecode += frames.ToString();
                 }
-                tmp.frame.Add(TotalFrames);
-                tmp.timecode.Add(name);
+                time.frame.Add(TotalFrames);
+                time.timecode.Add(timecode);
             }
-            return tmp;
+            return time;
         }
 
         public void BlendToTime(string TimelineName, string time, double blendDuration, bool play)
@@ -857,12 +847,11 @@ namespace Pixera
         public List<string> CueGetCuesOperationList(string TimelineName)
         {
             Timelines.handle = Timelines.getTimelineFromName(TimelineName);
-            List<long> Tmp = new List<long>();
-            Tmp = Timelines.Timeline.getCues();
+            List<long> cueHandles = Timelines.Timeline.getCues();
             List<string> name_List = new List<string>();
-            for (int i = 0; i < Tmp.Count; i++)
+            for (int i = 0; i < cueHandles.Count; i++)
             {
-                Timelines.handle = Tmp[i];
+                Timelines.handle = cueHandles[i];
                 int Operation = Timelines.Cue.getOperation();
                 string opname = "";
                 // Operation codes outside 0 to 4 yield an empty name.
@@ -904,12 +893,11 @@ namespace Pixera
         public List<string> CueGetCuesJumpTargetList(string TimelineName)
         {
             Timelines.handle = Timelines.getTimelineFromName(TimelineName);
-            List<long> Tmp = new List<long>();
-            Tmp = Timelines.Timeline.getCues();
+            List<long> cueHandles = Timelines.Timeline.getCues();
             List<string> name_List = new List<string>();
-            for (int i = 0; i < Tmp.Count; i++)
+            for (int i = 0; i < cueHandles.Count; i++)
             {
-                Timelines.handle = Tmp[i];
+                Timelines.handle = cueHandles[i];
                 int Operation = Timelines.Cue.getOperation();
                 string opname = "";
                 // Only jump cues (operation 4) report a target, the jump goal time as text; every
