@@ -3,10 +3,10 @@ using System.IO;
 using Xunit;
 
 /// <summary>
-/// Calls that once sent the wrong thing, each shown reaching the right object with the right
-/// values in the stand-in.
+/// Calls whose target or values are easy to get wrong, each shown reaching the right object with
+/// the right values in the stand-in.
 /// </summary>
-public class MendTests : IDisposable
+public class CallTargetTests : IDisposable
 {
     private const string Show = "timelines[?(@.name=='Show')]";
     private readonly StandInHost host = new StandInHost();
@@ -14,7 +14,7 @@ public class MendTests : IDisposable
     private readonly DalraNia.client.PIXERA pixera;
     private readonly Pixera.PixeraClient staticClient;
 
-    public MendTests()
+    public CallTargetTests()
     {
         client = new DalraNia.PixeraClient("127.0.0.1", host.Port);
         pixera = new DalraNia.client.PIXERA("127.0.0.1", host.Port);
