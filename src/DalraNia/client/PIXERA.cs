@@ -66,14 +66,7 @@ namespace DalraNia.client
                 n_stream.Flush();
                 // read 8 Bytes header-only, in as many reads as it takes to arrive
                 byte[] bufIn = new byte[8];
-                int got = 0;
-                while (got < bufIn.Length)
-                {
-                    int count = n_stream.Read(bufIn, got, bufIn.Length - got);
-                    if (count <= 0)
-                        break;
-                    got += count;
-                }
+                Fill(n_stream, bufIn);
 
 
 
@@ -96,14 +89,7 @@ namespace DalraNia.client
                     if (replyLength < 65539)
                     {
                         tBuff = new byte[replyLength];
-                        int read = 0;
-                        while (read < tBuff.Length)
-                        {
-                            int count = n_stream.Read(tBuff, read, tBuff.Length - read);
-                            if (count <= 0)
-                                break;
-                            read += count;
-                        }
+                        Fill(n_stream, tBuff);
                         Console.WriteLine("Response: " + System.Text.Encoding.UTF8.GetString(tBuff));
                         responseString = System.Text.Encoding.UTF8.GetString(bufIn).Replace("\0", "0") + System.Text.Encoding.UTF8.GetString(tBuff);
                         return new ByteUtil(tBuff);
@@ -231,6 +217,21 @@ namespace DalraNia.client
                 client.Dispose();
             }
             client = null;
+        }
+
+        /// <summary>
+        /// Reads until the buffer is full or the stream ends, whatever the size of each read.
+        /// </summary>
+        private static void Fill(NetworkStream stream, byte[] buffer)
+        {
+            int read = 0;
+            while (read < buffer.Length)
+            {
+                int count = stream.Read(buffer, read, buffer.Length - read);
+                if (count <= 0)
+                    break;
+                read += count;
+            }
         }
 
         /// <summary>
